@@ -1,0 +1,131 @@
+namespace RalleTo.Form_Controls
+{
+    /// <summary>
+    /// Item positions map directly onto ClockType values, so the item order must follow the enum
+    /// order.
+    /// </summary>
+    public class ucClockType : System.Windows.Forms.ComboBox
+    {
+        #region Constructor
+
+        public ucClockType()
+        {
+            InitializeComponent();
+
+            // Starts on the first item, "Analog", so a new control never reports an empty
+            // selection.
+            SelectedIndex = 0;
+        }
+
+        #endregion
+
+        #region Dispose
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Component Designer classes
+
+        private System.ComponentModel.IContainer components;
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+
+            Items.Add ("Analog");
+            Items.Add ("Digital");
+
+            Size = new System.Drawing.Size (100, 22);
+            ResumeLayout(false);
+        }
+
+        #endregion
+
+        #region Attributes
+
+        public RalleTo.Utils.Enums.ClockType Value
+        {
+            get
+            {
+                try
+                {
+                    return (RalleTo.Utils.Enums.ClockType)SelectedIndex;
+                }
+                catch
+                {
+                    return RalleTo.Utils.Enums.ClockType.ANALOG;
+                }
+            }
+            set
+            {
+                try
+                {
+                    // An index outside the item range throws, and the catch leaves the current
+                    // selection as it was.
+                    SelectedIndex = (int)value;
+                }
+                catch
+                {}
+            }
+        }
+
+        public override string Text
+        {
+            get
+            {
+                try
+                {
+                    return (string)SelectedItem;
+                }
+                catch
+                {
+                    return string.Empty;
+                }
+            }
+            set
+            {
+                // Null selects "Analog". Matching ignores case, and text that matches no item
+                // leaves the selection unchanged.
+                if (value == null)
+                {
+                    value = "Analog";
+                }
+
+                for (int i = 0; i <  Items.Count; i++)
+                {
+                    if (string.Compare(value, (string)Items[i], true) == 0)
+                    {
+                        SelectedIndex = i;
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Assignment is ignored, but the getter still returns the base collection, so items can be
+        /// added or cleared through it.
+        /// </summary>
+        public new System.Windows.Forms.ComboBox.ObjectCollection Items
+        {
+            get
+            {
+                return (base.Items);
+            }
+            set
+            {
+            }
+        }
+
+        #endregion
+    }
+}
