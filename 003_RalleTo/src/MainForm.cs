@@ -33,8 +33,8 @@ namespace RalleTo
         private ucTOCList LoadPage_TOCList;
         private Label LoadPage_Message_label;
         private bool TabConstruction;
-        private RalleTo.Utils.TOCEntry LoadedStyleFile = new RalleTo.Utils.TOCEntry("None", RalleTo.Utils.TOCEntry.e_TOCType.FILE);
-        private RalleTo.Utils.TOCEntry LoadedFunctionFile = new RalleTo.Utils.TOCEntry("None", RalleTo.Utils.TOCEntry.e_TOCType.FILE);
+        private RalleTo.Utils.TOCEntry LoadedStyleFile = new RalleTo.Utils.TOCEntry("None", RalleTo.Utils.TOCEntry.e_TOCType.File);
+        private RalleTo.Utils.TOCEntry LoadedFunctionFile = new RalleTo.Utils.TOCEntry("None", RalleTo.Utils.TOCEntry.e_TOCType.File);
         private Panel SaveAs_panel;
         private TextBox SaveAs_textbox;
         private ucTOCList SaveAs_TOCList;

@@ -9,7 +9,7 @@ namespace RalleTo.Utils
     {
       public enum ClockType { Analog, Digital };
       public enum PartType { Face, Hands, Digits };
-      public enum Platform { PocketPC, Smartphone };
+      public enum Platform { PocketPC, Smartphone, AUTO };
       public enum eClockDisplay { locale, h12lz, h12nlz, h24lz, h24nlz };
       public enum eEdgeEnhancement { None, Darker, Lighter, Contrast, Emphasize};
       public enum eEvents { None, All, TodayOnly};

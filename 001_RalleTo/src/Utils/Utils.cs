@@ -86,7 +86,7 @@ namespace RalleTo.Utils
 			{
 				// The fixed style is read from a different key on the Pocket platform, but the
 				// fallback below always reads from REGPATH.
-				if (_platform == Enums.Platform.Pocket)
+				if (_platform == Enums.Platform.PocketPC)
 				{
 					// OpenSubKey returns null when the key is absent, which leaves RetVal empty
 					// and falls through to the stored file name.

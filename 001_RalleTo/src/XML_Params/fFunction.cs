@@ -3,7 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Windows.Forms;
 using RalleTo.Utils;
-using RalleTo.Utils.Enums;
+using static RalleTo.Utils.Enums;
 
 namespace RalleTo.XML_Params
 {

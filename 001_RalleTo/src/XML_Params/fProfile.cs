@@ -1,7 +1,7 @@
 using System.Xml;
 
 using RalleTo.Utils;
-using RalleTo.Utils.Enums;
+using static RalleTo.Utils.Enums;
 
 namespace RalleTo.XML_Params
 {

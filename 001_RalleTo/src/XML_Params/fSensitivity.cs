@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Xml;
 
-using RalleTo.Utils.Enums;
+using static RalleTo.Utils.Enums;
 using RalleTo.Utils;
 
 namespace RalleTo.XML_Params

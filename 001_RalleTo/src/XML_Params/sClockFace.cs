@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using RalleTo.Utils;
-using RalleTo.Utils.Enums;
+using static RalleTo.Utils.Enums;
 
 namespace RalleTo.XML_Params
 {

@@ -62,7 +62,7 @@ namespace RalleTo.Form_Controls
                 }
                 catch
                 {
-                    return RalleTo.Utils.Enums.ClockType.ANALOG;
+                    return RalleTo.Utils.Enums.ClockType.Analog;
                 }
             }
             set

@@ -66,7 +66,7 @@ namespace RalleTo.Form_Controls
                 }
                 catch
                 {
-                    return Enums.eMailDisplay.NO;
+                    return Enums.eMailDisplay.No;
                 }
             }
             set

@@ -74,8 +74,8 @@ namespace RalleTo.Form_Controls
       // as a custom file.
       switch (_preselectedType)
       {
-        case TOCEntry.e_TOCType.Header:
-        case TOCEntry.e_TOCType.BackgroundItem:
+        case TOCEntry.e_TOCType.None:
+        case TOCEntry.e_TOCType.Background:
         case TOCEntry.e_TOCType.SolidColor:
           file = new TOCEntry(_preselectedName, _preselectedName, _preselectedType);
           break;
@@ -86,19 +86,19 @@ namespace RalleTo.Form_Controls
 
           TOC.SplitFileName(_preselectedName, ref folder, ref title, ref file_ext);
 
-          file = new TOCEntry(folder, _preselectedName, TOCEntry.e_TOCType.CustomFile);
+          file = new TOCEntry(folder, _preselectedName, TOCEntry.e_TOCType.File);
           break;
       }
 
       // Refresh control.
 
-      TOCEntry refresh = new TOCEntry("Refresh", TOCEntry.e_TOCType.Control);
-      TOCEntry none_found = new TOCEntry("None", TOCEntry.e_TOCType.Header);
+      TOCEntry refresh = new TOCEntry("Refresh", TOCEntry.e_TOCType.Refresh);
+      TOCEntry none_found = new TOCEntry("None", TOCEntry.e_TOCType.None);
 
       fileList = TOC.Read(_type);
 
       // If we are selecting a file then see if we can find the file we supposedly are supposed to look for.
-      if ((file.TOCType == TOCEntry.e_TOCType.CustomFile) && (file.FileName != String.Empty))
+      if ((file.TOCType == TOCEntry.e_TOCType.File) && (file.FileName != String.Empty))
       {
         bool found = false;
         for (int index = 0; index < fileList.Count; index++)
@@ -115,17 +115,17 @@ namespace RalleTo.Form_Controls
         if (!found)
         {
           file.DisplayName += " (Not found)";
-          fileList.Insert(0, new TOCEntry(file.DisplayName, TOCEntry.e_TOCType.CustomFile));
+          fileList.Insert(0, new TOCEntry(file.DisplayName, TOCEntry.e_TOCType.File));
         }
       }
 
       // Only these selection types offer the solid colour and background choices.
-      if ((type == TOC.e_SelectionType.ScreenSaver) ||
-          (type == TOC.e_SelectionType.MeasuresPattern) ||
-          (type == TOC.e_SelectionType.Patterns) ||
-          (type == TOC.e_SelectionType.Images))
+      if ((type == TOC.e_SelectionType.mwsfi) ||
+          (type == TOC.e_SelectionType.mwshi) ||
+          (type == TOC.e_SelectionType.mwsmi) ||
+          (type == TOC.e_SelectionType.mwsdi))
       {
-        fileList.Insert(0, new TOCEntry("Background", TOCEntry.e_TOCType.BackgroundItem));
+        fileList.Insert(0, new TOCEntry("Background", TOCEntry.e_TOCType.Background));
 
         fileList.Insert(0, new TOCEntry("Solid Color", TOCEntry.e_TOCType.SolidColor));
       }
@@ -179,13 +179,13 @@ namespace RalleTo.Form_Controls
         }
       }
 
-      // If still not selected then select the first TOCEntry.e_TOCType.Header type.
+      // If still not selected then select the first TOCEntry.e_TOCType.None type.
 
       if (this.SelectedIndex == -1)
       {
         for (int index = 0; index < fileList.Count; index++)
         {
-          if (fileList[index].TOCType == TOCEntry.e_TOCType.Header)
+          if (fileList[index].TOCType == TOCEntry.e_TOCType.None)
           {
             this.SelectedIndex = index;
             break;
@@ -223,7 +223,7 @@ namespace RalleTo.Form_Controls
 
           // Choosing the Refresh entry reloads the list instead of becoming the selection, and no
           // change event is raised.
-          if (entry.TOCType == TOCEntry.e_TOCType.Control)
+          if (entry.TOCType == TOCEntry.e_TOCType.Refresh)
           {
             this.Refresh(type, PreSelectName, PreSelectType);
             return;

@@ -23,7 +23,7 @@ namespace RalleTo.Form_Controls
     /// </summary>
     public void Refresh( TOCEntry _oldTOC )
     {
-      fileList = TOC.Read(TOC.e_SelectionType.AllThemes);
+      fileList = TOC.Read(TOC.e_SelectionType.mwsst);
       this.DataSource = fileList;
 
       // Cleared first so a failed search leaves no selection from the new data source.

@@ -5,8 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using RalleTo;
-using RalleTo.Utils.Xml;
-using RalleTo.Utils.Enums;
+using static RalleTo.Utils.Enums;
 using RalleTo.Form_Controls;
 
 using RalleTo.XML_Params;

@@ -6,8 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using RalleTo;
-using RalleTo.Utils.Xml;
-using RalleTo.Utils.Enums;
+using static RalleTo.Utils.Enums;
 using RalleTo.Form_Controls;
 
 using RalleTo.XML_Params;
@@ -90,7 +89,7 @@ namespace RalleTo.Pages
             // The timing and condition options only apply when the operator is shown as text. For
             // every other display mode the panel is greyed out, but its values are still loaded
             // and saved.
-            if (_function.StatusInfo.Operator.Display.Value == eOperatorDisplay.SHOW_OPERATOR_TEXT)
+            if (_function.StatusInfo.Operator.Display.Value == eOperatorDisplay.Filtered)
             {
                 Operator_panel.Enabled = true;
             }
@@ -160,7 +159,7 @@ namespace RalleTo.Pages
         {
             // Same rule as in Refresh. It must be updated if the set of modes that use the
             // operator panel changes.
-            if (Operator_Display.Value == eOperatorDisplay.SHOW_OPERATOR_TEXT)
+            if (Operator_Display.Value == eOperatorDisplay.Filtered)
             {
                 Operator_panel.Enabled = true;
             }

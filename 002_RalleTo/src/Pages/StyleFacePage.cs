@@ -18,21 +18,21 @@ namespace RalleTo.Pages
 			cImage.ResetPreviousSelected();
 			// An empty shape file name means no shape image; it is shown as the "None" system
 			// entry, and GetPageData writes "" back for any non-bitmap entry.
-			if (_style.Clock.ClockFace.ShapeImageFile.Value.ToLower() == "") cImage.Refresh(TOC.e_SelectionType.STD, "None", TOCEntry.e_TOCType.SYSTEM);
-			else cImage.Refresh(TOC.e_SelectionType.STD, _style.Clock.ClockFace.ShapeImageFile.Value, TOCEntry.e_TOCType.BITMAP);
+			if (_style.Clock.ClockFace.ShapeImageFile.Value.ToLower() == "") cImage.Refresh(TOC.e_SelectionType.mwsfs, "None", TOCEntry.e_TOCType.None);
+			else cImage.Refresh(TOC.e_SelectionType.mwsfs, _style.Clock.ClockFace.ShapeImageFile.Value, TOCEntry.e_TOCType.File);
 
 			cSurface.ResetPreviousSelected();
 			switch (_style.Clock.ClockFace.SurfaceOrigin.Value)
 			{
-				case RalleTo.Utils.Enums.eOrigin.NULL: cSurface.Refresh(TOC.e_SelectionType.TRANS, "None", TOCEntry.e_TOCType.SYSTEM);
+				case RalleTo.Utils.Enums.eOrigin.None: cSurface.Refresh(TOC.e_SelectionType.mwsfi, "None", TOCEntry.e_TOCType.None);
 					break;
-				case RalleTo.Utils.Enums.eOrigin.PARENT: cSurface.Refresh(TOC.e_SelectionType.TRANS, "Background", TOCEntry.e_TOCType.PARENT);
+				case RalleTo.Utils.Enums.eOrigin.Background: cSurface.Refresh(TOC.e_SelectionType.mwsfi, "Background", TOCEntry.e_TOCType.Background);
 					break;
-				case RalleTo.Utils.Enums.eOrigin.SOLID: cSurface.Refresh(TOC.e_SelectionType.TRANS, "Solid Color", TOCEntry.e_TOCType.SOLID);
+				case RalleTo.Utils.Enums.eOrigin.Color: cSurface.Refresh(TOC.e_SelectionType.mwsfi, "Solid Color", TOCEntry.e_TOCType.SolidColor);
 					break;
 				// Any origin other than NULL, PARENT or SOLID is shown as a bitmap using
 				// SurfaceImageFile.
-				default: cSurface.Refresh(TOC.e_SelectionType.TRANS, _style.Clock.ClockFace.SurfaceImageFile.Value, TOCEntry.e_TOCType.BITMAP);
+				default: cSurface.Refresh(TOC.e_SelectionType.mwsfi, _style.Clock.ClockFace.SurfaceImageFile.Value, TOCEntry.e_TOCType.File);
 					break;
 			}
 			// Refresh does not raise SelectedIndexChanged here, so the handler is called directly
@@ -47,12 +47,12 @@ namespace RalleTo.Pages
 			// GetPageData then clears the file name and leaves UseEffect false.
 			if (_style.Clock.ClockFace.UseEffect.Value)
 			{
-				if (_style.Clock.ClockFace.EmbossEffectFile.Value.ToLower() == "") cEmboss.Refresh(TOC.e_SelectionType.EMBOSS, "None", TOCEntry.e_TOCType.SYSTEM);
-				else cEmboss.Refresh(TOC.e_SelectionType.EMBOSS, _style.Clock.ClockFace.EmbossEffectFile.Value, TOCEntry.e_TOCType.BITMAP);
+				if (_style.Clock.ClockFace.EmbossEffectFile.Value.ToLower() == "") cEmboss.Refresh(TOC.e_SelectionType.mwsef, "None", TOCEntry.e_TOCType.None);
+				else cEmboss.Refresh(TOC.e_SelectionType.mwsef, _style.Clock.ClockFace.EmbossEffectFile.Value, TOCEntry.e_TOCType.File);
 			}
 			else
 			{
-				cEmboss.Refresh(TOC.e_SelectionType.EMBOSS, "None", TOCEntry.e_TOCType.SYSTEM);
+				cEmboss.Refresh(TOC.e_SelectionType.mwsef, "None", TOCEntry.e_TOCType.None);
 			}
 			// The light colour picker stays disabled while the emboss selection is a system entry
 			// such as "None".
@@ -73,12 +73,12 @@ namespace RalleTo.Pages
 			// file is ignored.
 			if (_style.Clock.ClockFace.UseShadow.Value)
 			{
-				if (_style.Clock.ClockFace.ShadowEffectFile.Value.ToLower() == "") cShadow.Refresh(TOC.e_SelectionType.SHADOW, "None", TOCEntry.e_TOCType.SYSTEM);
-				else cShadow.Refresh(TOC.e_SelectionType.SHADOW, _style.Clock.ClockFace.ShadowEffectFile.Value, TOCEntry.e_TOCType.BITMAP);
+				if (_style.Clock.ClockFace.ShadowEffectFile.Value.ToLower() == "") cShadow.Refresh(TOC.e_SelectionType.mwssh, "None", TOCEntry.e_TOCType.None);
+				else cShadow.Refresh(TOC.e_SelectionType.mwssh, _style.Clock.ClockFace.ShadowEffectFile.Value, TOCEntry.e_TOCType.File);
 			}
 			else
 			{
-				cShadow.Refresh(TOC.e_SelectionType.SHADOW, "None", TOCEntry.e_TOCType.SYSTEM);
+				cShadow.Refresh(TOC.e_SelectionType.mwssh, "None", TOCEntry.e_TOCType.None);
 			}
 			// Disables the whole shadow panel (colour, displacement, transparency) when no shadow
 			// bitmap is selected.
@@ -109,7 +109,7 @@ namespace RalleTo.Pages
 				entry = (TOCEntry)cImage.SelectedItem;
 				switch (entry.TOCType)
 				{
-					case TOCEntry.e_TOCType.BITMAP:
+					case TOCEntry.e_TOCType.File:
 						_style.Clock.ClockFace.ShapeImageFile.Value = entry.FileName;
 						break;
 					default:
@@ -123,22 +123,22 @@ namespace RalleTo.Pages
 				entry = (TOCEntry)cSurface.SelectedItem;
 				switch (entry.TOCType)
 				{
-					case TOCEntry.e_TOCType.BITMAP:
-						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.BITMAP;
+					case TOCEntry.e_TOCType.File:
+						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.File;
 						_style.Clock.ClockFace.SurfaceImageFile.Value = entry.FileName;
 						break;
-					// The "None" surface entry appears in Refresh only for eOrigin.NULL; selecting
+					// The "None" surface entry appears in Refresh only for eOrigin.None; selecting
 					// it falls to default and saves PARENT, so NULL does not survive a round trip.
-					case TOCEntry.e_TOCType.PARENT:
+					case TOCEntry.e_TOCType.Background:
 						_style.Clock.ClockFace.SurfaceImageFile.Value = "";
-						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.PARENT;
+						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.Background;
 						break;
-					case TOCEntry.e_TOCType.SOLID:
+					case TOCEntry.e_TOCType.SolidColor:
 						_style.Clock.ClockFace.SurfaceImageFile.Value = "";
-						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.SOLID;
+						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.Color;
 						break;
 					default:
-						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.PARENT;
+						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.Background;
 						_style.Clock.ClockFace.SurfaceImageFile.Value = "";
 						break;
 				}
@@ -154,7 +154,7 @@ namespace RalleTo.Pages
 				{
 					// Only a bitmap entry turns the effect on; any other entry clears both the
 					// file name and the flag.
-					case TOCEntry.e_TOCType.BITMAP:
+					case TOCEntry.e_TOCType.File:
 						_style.Clock.ClockFace.EmbossEffectFile.Value = entry.FileName;
 						_style.Clock.ClockFace.UseEffect.Value = true;
 						break;
@@ -177,7 +177,7 @@ namespace RalleTo.Pages
 				entry = (TOCEntry)cShadow.SelectedItem;
 				switch (entry.TOCType)
 				{
-					case TOCEntry.e_TOCType.BITMAP:
+					case TOCEntry.e_TOCType.File:
 						_style.Clock.ClockFace.ShadowEffectFile.Value = entry.FileName;
 						_style.Clock.ClockFace.UseShadow.Value = true;
 						break;
@@ -204,7 +204,7 @@ namespace RalleTo.Pages
 		   if (cSurface.SelectedItem != null)
 		   {
 			   TOCEntry entry = (TOCEntry)cSurface.SelectedItem;
-			   if (entry.TOCType == TOCEntry.e_TOCType.SOLID)
+			   if (entry.TOCType == TOCEntry.e_TOCType.SolidColor)
 			   {
 				   cSurfaceColorBox.Enabled = true;
 			   }
@@ -213,7 +213,7 @@ namespace RalleTo.Pages
 	   }
 	   private void cEdgeEnhancement_SelectedIndexChanged(object sender, System.EventArgs e)
 	   {
-		   if (cEdgeEnhancement.Value == RalleTo.Utils.Enums.eEdgeEnhancement.NONE)
+		   if (cEdgeEnhancement.Value == RalleTo.Utils.Enums.eEdgeEnhancement.None)
 		   {
 			   cEdgeAmount.Enabled = false;
 		   }
@@ -228,7 +228,7 @@ namespace RalleTo.Pages
 		   {
 			   TOCEntry entry = (TOCEntry)cEmboss.SelectedItem;
 			   // Only system entries disable the light colour; every other entry type enables it.
-			   if (entry.TOCType == TOCEntry.e_TOCType.SYSTEM)
+			   if (entry.TOCType == TOCEntry.e_TOCType.None)
 			   {
 				   cLightColorBox.Enabled = false;
 			   }
@@ -240,7 +240,7 @@ namespace RalleTo.Pages
 		   if (cShadow.SelectedItem != null)
 		   {
 			   TOCEntry entry = (TOCEntry)cShadow.SelectedItem;
-			   if (entry.TOCType == TOCEntry.e_TOCType.SYSTEM)
+			   if (entry.TOCType == TOCEntry.e_TOCType.None)
 			   {
 				   Shadow_panel.Enabled = false;
 			   }

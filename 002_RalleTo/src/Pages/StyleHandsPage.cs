@@ -20,25 +20,25 @@ namespace RalleTo.Pages {
             // An empty file name stands for no shape and is shown as the "None" entry. ToLower
             // does not change whether the string is empty.
             if (_style.Clock.ClockHands.ShapeImageFile.Value.ToLower() == "") {
-                cImage.Refresh(TOC.e_SelectionType.Image, "None", TOCEntry.e_TOCType.None);
+                cImage.Refresh(TOC.e_SelectionType.mwshs, "None", TOCEntry.e_TOCType.None);
             } else {
-                cImage.Refresh(TOC.e_SelectionType.Image, _style.Clock.ClockHands.ShapeImageFile.Value, TOCEntry.e_TOCType.File);
+                cImage.Refresh(TOC.e_SelectionType.mwshs, _style.Clock.ClockHands.ShapeImageFile.Value, TOCEntry.e_TOCType.File);
             }
             cSurface.ResetPreviousSelected();
             switch (_style.Clock.ClockHands.SurfaceOrigin.Value) {
-                case Enums.eOrigin.Disabled:
-                    cSurface.Refresh(TOC.e_SelectionType.SurfaceImage, "None", TOCEntry.e_TOCType.None);
+                case Enums.eOrigin.None:
+                    cSurface.Refresh(TOC.e_SelectionType.mwshi, "None", TOCEntry.e_TOCType.None);
                     break;
                 case Enums.eOrigin.Background:
-                    cSurface.Refresh(TOC.e_SelectionType.SurfaceImage, "Background", TOCEntry.e_TOCType.Background);
+                    cSurface.Refresh(TOC.e_SelectionType.mwshi, "Background", TOCEntry.e_TOCType.Background);
                     break;
                 case Enums.eOrigin.Color:
-                    cSurface.Refresh(TOC.e_SelectionType.SurfaceImage, "Solid Color", TOCEntry.e_TOCType.SolidColor);
+                    cSurface.Refresh(TOC.e_SelectionType.mwshi, "Solid Color", TOCEntry.e_TOCType.SolidColor);
                     break;
                 // Any origin other than Disabled, Background or Color is shown as the stored
                 // surface image file.
                 default:
-                    cSurface.Refresh(TOC.e_SelectionType.SurfaceImage, _style.Clock.ClockHands.SurfaceImageFile.Value, TOCEntry.e_TOCType.File);
+                    cSurface.Refresh(TOC.e_SelectionType.mwshi, _style.Clock.ClockHands.SurfaceImageFile.Value, TOCEntry.e_TOCType.File);
                     break;
             }
             // Refresh sets the selection in code, so the handler is called directly to match the
@@ -53,12 +53,12 @@ namespace RalleTo.Pages {
             // On save that file name is cleared.
             if (_style.Clock.ClockHands.UseEffect.Value) {
                 if (_style.Clock.ClockHands.EmbossEffectFile.Value.ToLower() == "") {
-                    cEmboss.Refresh(TOC.e_SelectionType.Effect, "None", TOCEntry.e_TOCType.None);
+                    cEmboss.Refresh(TOC.e_SelectionType.mwsef, "None", TOCEntry.e_TOCType.None);
                 } else {
-                    cEmboss.Refresh(TOC.e_SelectionType.Effect, _style.Clock.ClockHands.EmbossEffectFile.Value, TOCEntry.e_TOCType.File);
+                    cEmboss.Refresh(TOC.e_SelectionType.mwsef, _style.Clock.ClockHands.EmbossEffectFile.Value, TOCEntry.e_TOCType.File);
                 }
             } else {
-                cEmboss.Refresh(TOC.e_SelectionType.Effect, "None", TOCEntry.e_TOCType.None);
+                cEmboss.Refresh(TOC.e_SelectionType.mwsef, "None", TOCEntry.e_TOCType.None);
             }
             // Called directly for the same reason, so the light colour box is enabled only when
             // the loaded emboss entry is not None.
@@ -74,12 +74,12 @@ namespace RalleTo.Pages {
             // On save that file name is cleared.
             if (_style.Clock.ClockHands.UseShadow.Value) {
                 if (_style.Clock.ClockHands.ShadowEffectFile.Value.ToLower() == "") {
-                    cShadow.Refresh(TOC.e_SelectionType.Shadow, "None", TOCEntry.e_TOCType.None);
+                    cShadow.Refresh(TOC.e_SelectionType.mwssh, "None", TOCEntry.e_TOCType.None);
                 } else {
-                    cShadow.Refresh(TOC.e_SelectionType.Shadow, _style.Clock.ClockHands.ShadowEffectFile.Value, TOCEntry.e_TOCType.File);
+                    cShadow.Refresh(TOC.e_SelectionType.mwssh, _style.Clock.ClockHands.ShadowEffectFile.Value, TOCEntry.e_TOCType.File);
                 }
             } else {
-                cShadow.Refresh(TOC.e_SelectionType.Shadow, "None", TOCEntry.e_TOCType.None);
+                cShadow.Refresh(TOC.e_SelectionType.mwssh, "None", TOCEntry.e_TOCType.None);
             }
             // Called directly so the shadow colour, displacement and transparency controls follow
             // the loaded shadow entry.

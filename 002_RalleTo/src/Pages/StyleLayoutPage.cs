@@ -4,11 +4,8 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using RalleTo.Form_Controls;
-using RalleTo.Properties;
 using RalleTo.Utils;
 using RalleTo.XML_Params;
-using RalleTo.Languages;
-using RalleTo.Interfaces;
 
 #endregion
 
