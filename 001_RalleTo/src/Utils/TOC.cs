@@ -58,9 +58,9 @@ namespace RalleTo.Utils
                     QUARITIXExt = string.Empty;
 
                     orgfile = files[fileIndex];
-                    // Only a path containing a backslash is split. Without one, displayName stays
+                    // Only a path containing a backslash or slash is split. Without one, displayName stays
                     // empty and the file is skipped.
-                    o = orgfile.LastIndexOf("\\");
+                    o = orgfile.LastIndexOfAny(new char[] { '\\', '/' });
                     string _filename = orgfile.Substring(o + 1);
 
                     if (o != -1)
@@ -229,7 +229,7 @@ namespace RalleTo.Utils
         }
 
         /// <summary>
-        /// Splits the file name after its last backslash. Example: "my.clock.mwsst.xml" gives
+        /// Splits the file name after its last backslash or slash. Example: "my.clock.mwsst.xml" gives
         /// extension "xml", kind "mwsst" and display name "my.clock". A name with fewer than two
         /// dots gets empty extension and kind, and its display name is the whole input, path
         /// included.
@@ -242,7 +242,7 @@ namespace RalleTo.Utils
             QUARITIXExtension = string.Empty;
 
             string[] splitWords;
-            int o1 = orgfile.LastIndexOf("\\");
+            int o1 = orgfile.LastIndexOfAny(new char[] { '\\', '/' });
             string shortfile = orgfile.Substring(o1 + 1);
             splitWords = shortfile.Split('.');
             if (splitWords.Length > 2)

@@ -88,7 +88,7 @@ namespace RalleTo.Pages
                 {
                     // no Layout defined!
                     cPluginHeight.Value = cPluginHeight.Minimum;
-                    cClockWidth.Value = cPluginHeight.Minimum;
+                    cClockWidth.Value = cClockWidth.Minimum;
                     cClockCenterX.Value = cClockCenterX.Minimum;
                     cClockCenterY.Value = cClockCenterY.Minimum;
                     cDateOffset.Value = cDateOffset.Minimum;
@@ -146,7 +146,7 @@ namespace RalleTo.Pages
             }
             catch
             {
-                cClockWidth.Value = cPluginHeight.Minimum;
+                cClockWidth.Value = cClockWidth.Minimum;
             }
 
             try
