@@ -124,12 +124,8 @@ namespace RalleTo.XML_Params {
       this.clockDisplay = _original.Value;
     }
 
-    /// <summary>
-    /// Drops the first two characters of the enum name for display. For example, an "e_x" name
-    /// shows as "x".
-    /// </summary>
     public override string ToString() {
-      return this.clockDisplay.ToString().Substring(2);
+      return this.clockDisplay.ToString();
     }
 
 
@@ -157,8 +153,7 @@ namespace RalleTo.XML_Params {
 // XML
 
     public void Parse(ref XmlNode baseNode) {
-      string sValue = baseNode.InnerText;
-      string sParamValue = "e_" + sValue;
+      string sParamValue = baseNode.InnerText;
       // Unknown, empty or malformed text makes Enum.Parse throw. The catch falls back to locale,
       // so a bad file never aborts loading.
       try {

@@ -115,7 +115,7 @@ namespace RalleTo.Form_Controls
         if (!found)
         {
           file.DisplayName += " (Not found)";
-          fileList.Insert(0, new TOCEntry(file.DisplayName, TOCEntry.e_TOCType.File));
+          fileList.Insert(0, new TOCEntry(file.DisplayName, file.FileName, TOCEntry.e_TOCType.File));
         }
       }
 
