@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Xml;
+using Microsoft.Win32;
+using RalleTo.Utils;
+using RalleTo.XML_Params;
+using Xunit;
+
+// The work folder is named in the registry, which all tests share.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RalleTo.Tests
+{
+    /// <summary>
+    /// A temporary work folder that the program's registry value WorkDir points at while a test
+    /// runs; the value the user had is put back afterwards.
+    /// </summary>
+    public sealed class WorkFolder : IDisposable
+    {
+        public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        private readonly object previous;
+        private XmlDocument xml;
+
+        public WorkFolder()
+        {
+            Directory.CreateDirectory(Path);
+            using (RegistryKey key = Defs.RegHive.CreateSubKey(Defs.REGPATH))
+            {
+                previous = key.GetValue("WorkDir");
+                key.SetValue("WorkDir", Path);
+            }
+        }
+
+        /// <summary>Puts a file into the folder: a shipped default file or the given text.</summary>
+        public void Add(string fileName, string text = null)
+        {
+            string target = System.IO.Path.Combine(Path, fileName);
+            if (text == null) File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), target);
+            else File.WriteAllText(target, text);
+        }
+
+        /// <summary>Loads a style file of the folder the way the Load tab does.</summary>
+        public sStyle LoadStyle(string fileName)
+        {
+            return new sStyle(new TOCEntry(TOC.GetDisplayName(fileName), fileName, Utils.Utils.GetFilePath(fileName)), ref xml);
+        }
+
+        /// <summary>Writes the style into the document it was read from, saves it and loads it again.</summary>
+        public sStyle SaveAndReload(sStyle style)
+        {
+            Assert.True(style.Write(style.LoadedFile, ref xml));
+            return LoadStyle(style.LoadedFile.FileName);
+        }
+
+        public fFunction LoadFunction(string fileName)
+        {
+            return new fFunction(new TOCEntry(TOC.GetDisplayName(fileName), fileName, Utils.Utils.GetFilePath(fileName)), ref xml);
+        }
+
+        public fFunction SaveAndReload(fFunction function)
+        {
+            Assert.True(function.Write(function.LoadedFile, ref xml));
+            return LoadFunction(function.LoadedFile.FileName);
+        }
+
+        public void Dispose()
+        {
+            using (RegistryKey key = Defs.RegHive.CreateSubKey(Defs.REGPATH))
+            {
+                if (previous == null) key.DeleteValue("WorkDir", false);
+                else key.SetValue("WorkDir", previous);
+            }
+            Directory.Delete(Path, true);
+        }
+    }
+}
