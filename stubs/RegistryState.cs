@@ -3,6 +3,7 @@
 // files) and raises Changed on the thread that created it when that value changes. A handler that is
 // added takes the value as it stands then, so a write made while no handler is attached is not reported.
 using System;
+using System.Reflection;
 using Microsoft.Win32;
 
 namespace Microsoft.WindowsMobile.Status
@@ -39,7 +40,30 @@ namespace Microsoft.WindowsMobile.Status
 
         private object Read()
         {
+            Reload();
             return Registry.GetValue(key, valueName, null);
+        }
+
+        /// <summary>
+        /// Mono reads a registry key from its file once per process. The key is read again, unless
+        /// this process has changes to it not yet written, so that a value another program set is
+        /// seen here and by the program's own reads. Elsewhere the registry is read live.
+        /// </summary>
+        private void Reload()
+        {
+            Type handlerType = typeof(RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler");
+            if (handlerType == null) return;
+            // The program watches keys under HKEY_CURRENT_USER only.
+            using (RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(key.Substring(key.IndexOf('\\') + 1)))
+            {
+                if (registryKey == null) return;
+                const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                object handler = handlerType.GetMethod("Lookup", any).Invoke(null, new object[] { registryKey, false });
+                if ((handler != null) && !(bool)handlerType.GetField("dirty", any).GetValue(handler))
+                {
+                    handlerType.GetMethod("Load", any).Invoke(handler, null);
+                }
+            }
         }
 
         private void Poll(object sender, EventArgs e)

@@ -132,6 +132,7 @@ namespace RalleTo.Pages
             //
             // cDisplay
             //
+            cDisplay.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplay.Location = new System.Drawing.Point(8, 8);
             cDisplay.Name = "cDisplay";
             cDisplay.Size = new System.Drawing.Size(220, 20);
@@ -140,22 +141,27 @@ namespace RalleTo.Pages
             //
             // groupBox1: cLookAhead, cLookBack
             //
+            label1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label1.Location = new System.Drawing.Point(12, 56);
             label1.Size = new System.Drawing.Size(100, 20);
             label1.Text = "Look ahead:";
+            cLookAhead.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cLookAhead.Location = new System.Drawing.Point(124, 56);
             cLookAhead.Maximum = new decimal(9999);
             cLookAhead.Name = "cLookAhead";
             cLookAhead.Size = new System.Drawing.Size(100, 22);
             cLookAhead.TabIndex = 1;
+            label2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label2.Location = new System.Drawing.Point(12, 80);
             label2.Size = new System.Drawing.Size(100, 20);
             label2.Text = "Look back:";
+            cLookBack.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cLookBack.Location = new System.Drawing.Point(124, 80);
             cLookBack.Maximum = new decimal(9999);
             cLookBack.Name = "cLookBack";
             cLookBack.Size = new System.Drawing.Size(100, 22);
             cLookBack.TabIndex = 2;
+            groupBox1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             groupBox1.Location = new System.Drawing.Point(6, 32);
             groupBox1.Size = new System.Drawing.Size(228, 78);
             groupBox1.TabStop = false;
@@ -163,26 +169,31 @@ namespace RalleTo.Pages
             //
             // groupBox2: status flags
             //
+            cDisplayBusy.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayBusy.Location = new System.Drawing.Point(14, 140);
             cDisplayBusy.Name = "cDisplayBusy";
             cDisplayBusy.Size = new System.Drawing.Size(104, 20);
             cDisplayBusy.TabIndex = 3;
             cDisplayBusy.Text = "Busy";
+            cDisplayFree.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayFree.Location = new System.Drawing.Point(120, 140);
             cDisplayFree.Name = "cDisplayFree";
             cDisplayFree.Size = new System.Drawing.Size(106, 20);
             cDisplayFree.TabIndex = 4;
             cDisplayFree.Text = "Free";
+            cDisplayTentative.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayTentative.Location = new System.Drawing.Point(14, 164);
             cDisplayTentative.Name = "cDisplayTentative";
             cDisplayTentative.Size = new System.Drawing.Size(104, 20);
             cDisplayTentative.TabIndex = 5;
             cDisplayTentative.Text = "Tentative";
+            cDisplayOutOfOffice.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayOutOfOffice.Location = new System.Drawing.Point(120, 164);
             cDisplayOutOfOffice.Name = "cDisplayOutOfOffice";
             cDisplayOutOfOffice.Size = new System.Drawing.Size(106, 20);
             cDisplayOutOfOffice.TabIndex = 6;
             cDisplayOutOfOffice.Text = "Out of Office";
+            groupBox2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             groupBox2.Location = new System.Drawing.Point(6, 116);
             groupBox2.Size = new System.Drawing.Size(228, 72);
             groupBox2.TabStop = false;
@@ -190,27 +201,34 @@ namespace RalleTo.Pages
             //
             // groupBox3: sensitivities
             //
+            label3.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label3.Location = new System.Drawing.Point(12, 218);
             label3.Size = new System.Drawing.Size(100, 20);
             label3.Text = "Private:";
+            cPrivate.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cPrivate.Location = new System.Drawing.Point(114, 218);
             cPrivate.Name = "cPrivate";
             cPrivate.Size = new System.Drawing.Size(114, 22);
             cPrivate.TabIndex = 7;
+            label4.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label4.Location = new System.Drawing.Point(12, 242);
             label4.Size = new System.Drawing.Size(100, 20);
             label4.Text = "Personal:";
+            cPersonal.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cPersonal.Location = new System.Drawing.Point(114, 242);
             cPersonal.Name = "cPersonal";
             cPersonal.Size = new System.Drawing.Size(114, 22);
             cPersonal.TabIndex = 8;
+            label5.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label5.Location = new System.Drawing.Point(12, 266);
             label5.Size = new System.Drawing.Size(100, 20);
             label5.Text = "Confidential:";
+            cConfidential.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cConfidential.Location = new System.Drawing.Point(114, 266);
             cConfidential.Name = "cConfidential";
             cConfidential.Size = new System.Drawing.Size(114, 22);
             cConfidential.TabIndex = 9;
+            groupBox3.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             groupBox3.Location = new System.Drawing.Point(6, 194);
             groupBox3.Size = new System.Drawing.Size(228, 102);
             groupBox3.TabStop = false;
@@ -218,20 +236,25 @@ namespace RalleTo.Pages
             //
             // groupBox4: event types
             //
+            label6.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label6.Location = new System.Drawing.Point(12, 326);
             label6.Size = new System.Drawing.Size(100, 20);
             label6.Text = "Normal events:";
+            cDisplayNormalEvents.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayNormalEvents.Location = new System.Drawing.Point(114, 326);
             cDisplayNormalEvents.Name = "cDisplayNormalEvents";
             cDisplayNormalEvents.Size = new System.Drawing.Size(114, 22);
             cDisplayNormalEvents.TabIndex = 10;
+            label7.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             label7.Location = new System.Drawing.Point(12, 350);
             label7.Size = new System.Drawing.Size(100, 20);
             label7.Text = "Allday events:";
+            cDisplayAlldayEvents.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayAlldayEvents.Location = new System.Drawing.Point(114, 350);
             cDisplayAlldayEvents.Name = "cDisplayAlldayEvents";
             cDisplayAlldayEvents.Size = new System.Drawing.Size(114, 22);
             cDisplayAlldayEvents.TabIndex = 11;
+            groupBox4.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             groupBox4.Location = new System.Drawing.Point(6, 302);
             groupBox4.Size = new System.Drawing.Size(228, 78);
             groupBox4.TabStop = false;

@@ -78,16 +78,19 @@ namespace RalleTo.Pages
             //
             // cDisplaySMS, cDisplayMMS, cDisplayVoiceMail
             //
+            cDisplaySMS.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplaySMS.Location = new System.Drawing.Point(12, 30);
             cDisplaySMS.Name = "cDisplaySMS";
             cDisplaySMS.Size = new System.Drawing.Size(210, 20);
             cDisplaySMS.TabIndex = 0;
             cDisplaySMS.Text = "SMS";
+            cDisplayMMS.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayMMS.Location = new System.Drawing.Point(12, 54);
             cDisplayMMS.Name = "cDisplayMMS";
             cDisplayMMS.Size = new System.Drawing.Size(210, 20);
             cDisplayMMS.TabIndex = 1;
             cDisplayMMS.Text = "MMS";
+            cDisplayVoiceMail.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             cDisplayVoiceMail.Location = new System.Drawing.Point(12, 78);
             cDisplayVoiceMail.Name = "cDisplayVoiceMail";
             cDisplayVoiceMail.Size = new System.Drawing.Size(210, 20);
@@ -104,10 +107,12 @@ namespace RalleTo.Pages
             //
             // groupBox1, groupBox2
             //
+            groupBox1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             groupBox1.Location = new System.Drawing.Point(6, 6);
             groupBox1.Size = new System.Drawing.Size(228, 100);
             groupBox1.TabStop = false;
             groupBox1.Text = "Display:";
+            groupBox2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
             groupBox2.Location = new System.Drawing.Point(6, 114);
             groupBox2.Size = new System.Drawing.Size(228, 56);
             groupBox2.TabStop = false;

@@ -55,61 +55,77 @@ namespace RalleTo.Pages
 			// 
 			// labels
 			// 
+			this.Shape_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Shape_label.Location = new System.Drawing.Point(12, 32);
 			this.Shape_label.Size = new System.Drawing.Size(60, 20);
 			this.Shape_label.Text = "Shape:";
+			this.Surface_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Surface_label.Location = new System.Drawing.Point(12, 56);
 			this.Surface_label.Size = new System.Drawing.Size(60, 20);
 			this.Surface_label.Text = "Surface:";
+			this.SurfaceColor_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.SurfaceColor_label.Location = new System.Drawing.Point(12, 80);
 			this.SurfaceColor_label.Size = new System.Drawing.Size(120, 20);
 			this.SurfaceColor_label.Text = "Surface Color:";
+			this.Transparency_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Transparency_label.Location = new System.Drawing.Point(12, 118);
 			this.Transparency_label.Size = new System.Drawing.Size(90, 20);
 			this.Transparency_label.Text = "Transparency:";
+			this.Emboss_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Emboss_label.Location = new System.Drawing.Point(12, 174);
 			this.Emboss_label.Size = new System.Drawing.Size(56, 20);
 			this.Emboss_label.Text = "Emboss:";
+			this.LightColor_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.LightColor_label.Location = new System.Drawing.Point(0, 0);
 			this.LightColor_label.Size = new System.Drawing.Size(120, 20);
 			this.LightColor_label.Text = "Light Color:";
+			this.EdgeEnhancement_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.EdgeEnhancement_label.Location = new System.Drawing.Point(0, 26);
 			this.EdgeEnhancement_label.Size = new System.Drawing.Size(128, 20);
 			this.EdgeEnhancement_label.Text = "Edge Enhancement:";
+			this.EdgeAmount_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.EdgeAmount_label.Location = new System.Drawing.Point(0, 63);
 			this.EdgeAmount_label.Size = new System.Drawing.Size(78, 20);
 			this.EdgeAmount_label.Text = "Amount:";
+			this.Shadow_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Shadow_label.Location = new System.Drawing.Point(12, 318);
 			this.Shadow_label.Size = new System.Drawing.Size(64, 20);
 			this.Shadow_label.Text = "Shadow:";
+			this.ShadowColor_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.ShadowColor_label.Location = new System.Drawing.Point(6, 0);
 			this.ShadowColor_label.Size = new System.Drawing.Size(114, 20);
 			this.ShadowColor_label.Text = "Shadow Color:";
+			this.ShadowDisplacement_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.ShadowDisplacement_label.Location = new System.Drawing.Point(6, 40);
 			this.ShadowDisplacement_label.Size = new System.Drawing.Size(90, 20);
 			this.ShadowDisplacement_label.Text = "Displacement:";
+			this.ShadowTransparency_label.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.ShadowTransparency_label.Location = new System.Drawing.Point(6, 80);
 			this.ShadowTransparency_label.Size = new System.Drawing.Size(90, 20);
 			this.ShadowTransparency_label.Text = "Transparency:";
 			// 
 			// cImage, cSurface, cSurfaceColorBox, cTransparency
 			// 
+			this.cImage.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cImage.Location = new System.Drawing.Point(72, 30);
 			this.cImage.Name = "cImage";
 			this.cImage.Size = new System.Drawing.Size(150, 22);
 			this.cImage.TabIndex = 0;
+			this.cSurface.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cSurface.Location = new System.Drawing.Point(72, 54);
 			this.cSurface.Name = "cSurface";
 			this.cSurface.Size = new System.Drawing.Size(150, 22);
 			this.cSurface.TabIndex = 1;
 			this.cSurface.SelectedIndexChanged += new System.EventHandler(this.cSurface_SelectedIndexChanged);
 			this.cSurfaceColorBox.BackColor = System.Drawing.Color.Black;
+			this.cSurfaceColorBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cSurfaceColorBox.Location = new System.Drawing.Point(132, 80);
 			this.cSurfaceColorBox.Name = "cSurfaceColorBox";
 			this.cSurfaceColorBox.Size = new System.Drawing.Size(90, 16);
 			this.cSurfaceColorBox.TabIndex = 2;
 			this.cTransparency.BackColor = System.Drawing.SystemColors.Window;
 			this.cTransparency.LeftLabel = "0%";
+			this.cTransparency.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cTransparency.Location = new System.Drawing.Point(102, 102);
 			this.cTransparency.Maximum = 100;
 			this.cTransparency.Minimum = 0;
@@ -120,16 +136,19 @@ namespace RalleTo.Pages
 			// 
 			// cEmboss and Effect_panel
 			// 
+			this.cEmboss.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cEmboss.Location = new System.Drawing.Point(70, 174);
 			this.cEmboss.Name = "cEmboss";
 			this.cEmboss.Size = new System.Drawing.Size(152, 22);
 			this.cEmboss.TabIndex = 4;
 			this.cEmboss.SelectedIndexChanged += new System.EventHandler(this.cEmboss_SelectedIndexChanged);
 			this.cLightColorBox.BackColor = System.Drawing.Color.Black;
+			this.cLightColorBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cLightColorBox.Location = new System.Drawing.Point(125, 0);
 			this.cLightColorBox.Name = "cLightColorBox";
 			this.cLightColorBox.Size = new System.Drawing.Size(84, 16);
 			this.cLightColorBox.TabIndex = 0;
+			this.cEdgeEnhancement.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cEdgeEnhancement.Location = new System.Drawing.Point(130, 23);
 			this.cEdgeEnhancement.Name = "cEdgeEnhancement";
 			this.cEdgeEnhancement.Size = new System.Drawing.Size(78, 22);
@@ -137,6 +156,7 @@ namespace RalleTo.Pages
 			this.cEdgeEnhancement.SelectedIndexChanged += new System.EventHandler(this.cEdgeEnhancement_SelectedIndexChanged);
 			this.cEdgeAmount.BackColor = System.Drawing.SystemColors.Window;
 			this.cEdgeAmount.LeftLabel = "0%";
+			this.cEdgeAmount.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cEdgeAmount.Location = new System.Drawing.Point(95, 48);
 			this.cEdgeAmount.Maximum = 100;
 			this.cEdgeAmount.Minimum = 0;
@@ -150,24 +170,28 @@ namespace RalleTo.Pages
 			this.Effect_panel.Controls.Add(this.LightColor_label);
 			this.Effect_panel.Controls.Add(this.EdgeEnhancement_label);
 			this.Effect_panel.Controls.Add(this.EdgeAmount_label);
+			this.Effect_panel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Effect_panel.Location = new System.Drawing.Point(12, 198);
 			this.Effect_panel.Name = "Effect_panel";
 			this.Effect_panel.Size = new System.Drawing.Size(212, 91);
 			// 
 			// cShadow and Shadow_panel
 			// 
+			this.cShadow.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cShadow.Location = new System.Drawing.Point(78, 318);
 			this.cShadow.Name = "cShadow";
 			this.cShadow.Size = new System.Drawing.Size(144, 22);
 			this.cShadow.TabIndex = 5;
 			this.cShadow.SelectedIndexChanged += new System.EventHandler(this.cShadow_SelectedIndexChanged);
 			this.cShadowColor.BackColor = System.Drawing.Color.Black;
+			this.cShadowColor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cShadowColor.Location = new System.Drawing.Point(126, 0);
 			this.cShadowColor.Name = "cShadowColor";
 			this.cShadowColor.Size = new System.Drawing.Size(90, 16);
 			this.cShadowColor.TabIndex = 0;
 			this.cShadowDisplacement.BackColor = System.Drawing.SystemColors.Window;
 			this.cShadowDisplacement.LeftLabel = "0px";
+			this.cShadowDisplacement.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cShadowDisplacement.Location = new System.Drawing.Point(96, 24);
 			this.cShadowDisplacement.Maximum = 20;
 			this.cShadowDisplacement.Minimum = 0;
@@ -177,6 +201,7 @@ namespace RalleTo.Pages
 			this.cShadowDisplacement.TabIndex = 1;
 			this.cShadowTransparency.BackColor = System.Drawing.SystemColors.Window;
 			this.cShadowTransparency.LeftLabel = "0%";
+			this.cShadowTransparency.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cShadowTransparency.Location = new System.Drawing.Point(96, 64);
 			this.cShadowTransparency.Maximum = 100;
 			this.cShadowTransparency.Minimum = 0;
@@ -190,17 +215,20 @@ namespace RalleTo.Pages
 			this.Shadow_panel.Controls.Add(this.ShadowColor_label);
 			this.Shadow_panel.Controls.Add(this.ShadowDisplacement_label);
 			this.Shadow_panel.Controls.Add(this.ShadowTransparency_label);
+			this.Shadow_panel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.Shadow_panel.Location = new System.Drawing.Point(6, 342);
 			this.Shadow_panel.Name = "Shadow_panel";
 			this.Shadow_panel.Size = new System.Drawing.Size(218, 108);
 			// 
 			// cDisplayBlankPlaceholder, cDynamicCentering
 			// 
+			this.cDisplayBlankPlaceholder.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cDisplayBlankPlaceholder.Location = new System.Drawing.Point(12, 486);
 			this.cDisplayBlankPlaceholder.Name = "cDisplayBlankPlaceholder";
 			this.cDisplayBlankPlaceholder.Size = new System.Drawing.Size(210, 20);
 			this.cDisplayBlankPlaceholder.TabIndex = 6;
 			this.cDisplayBlankPlaceholder.Text = "Display blank placeholder";
+			this.cDynamicCentering.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.cDynamicCentering.Location = new System.Drawing.Point(12, 510);
 			this.cDynamicCentering.Name = "cDynamicCentering";
 			this.cDynamicCentering.Size = new System.Drawing.Size(210, 20);
@@ -209,18 +237,22 @@ namespace RalleTo.Pages
 			// 
 			// groupBox1 to groupBox4
 			// 
+			this.groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.groupBox1.Location = new System.Drawing.Point(6, 6);
 			this.groupBox1.Size = new System.Drawing.Size(222, 138);
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "Image:";
+			this.groupBox2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.groupBox2.Location = new System.Drawing.Point(6, 150);
 			this.groupBox2.Size = new System.Drawing.Size(222, 144);
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "Effect:";
+			this.groupBox3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.groupBox3.Location = new System.Drawing.Point(6, 300);
 			this.groupBox3.Size = new System.Drawing.Size(222, 156);
 			this.groupBox3.TabStop = false;
 			this.groupBox3.Text = "Shadow:";
+			this.groupBox4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.groupBox4.Location = new System.Drawing.Point(6, 462);
 			this.groupBox4.Size = new System.Drawing.Size(222, 76);
 			this.groupBox4.TabStop = false;

@@ -82,6 +82,7 @@ namespace RalleTo.Pages
       // 
       // cDisplay
       // 
+      cDisplay.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cDisplay.Location = new System.Drawing.Point(8, 8);
       cDisplay.Name = "cDisplay";
       cDisplay.Size = new System.Drawing.Size(220, 20);
@@ -91,37 +92,47 @@ namespace RalleTo.Pages
       // 
       // Padding_panel: Top, Bottom, Left, Right, Space
       // 
+      label1.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label1.Location = new System.Drawing.Point(0, 0);
       label1.Size = new System.Drawing.Size(100, 20);
       label1.Text = "Top:";
+      cPaddingTop.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cPaddingTop.Location = new System.Drawing.Point(112, 0);
       cPaddingTop.Name = "cPaddingTop";
       cPaddingTop.Size = new System.Drawing.Size(100, 22);
       cPaddingTop.TabIndex = 0;
+      label2.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label2.Location = new System.Drawing.Point(0, 24);
       label2.Size = new System.Drawing.Size(100, 20);
       label2.Text = "Bottom:";
+      cPaddingBottom.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cPaddingBottom.Location = new System.Drawing.Point(112, 24);
       cPaddingBottom.Name = "cPaddingBottom";
       cPaddingBottom.Size = new System.Drawing.Size(100, 22);
       cPaddingBottom.TabIndex = 1;
+      label3.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label3.Location = new System.Drawing.Point(0, 48);
       label3.Size = new System.Drawing.Size(100, 20);
       label3.Text = "Left:";
+      cPaddingLeft.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cPaddingLeft.Location = new System.Drawing.Point(112, 48);
       cPaddingLeft.Name = "cPaddingLeft";
       cPaddingLeft.Size = new System.Drawing.Size(100, 22);
       cPaddingLeft.TabIndex = 2;
+      label4.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label4.Location = new System.Drawing.Point(0, 72);
       label4.Size = new System.Drawing.Size(100, 20);
       label4.Text = "Right:";
+      cPaddingRight.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cPaddingRight.Location = new System.Drawing.Point(112, 72);
       cPaddingRight.Name = "cPaddingRight";
       cPaddingRight.Size = new System.Drawing.Size(100, 22);
       cPaddingRight.TabIndex = 3;
+      label5.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label5.Location = new System.Drawing.Point(0, 96);
       label5.Size = new System.Drawing.Size(100, 20);
       label5.Text = "Space:";
+      cPaddingSpace.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cPaddingSpace.Location = new System.Drawing.Point(112, 96);
       cPaddingSpace.Name = "cPaddingSpace";
       cPaddingSpace.Size = new System.Drawing.Size(100, 22);
@@ -136,12 +147,14 @@ namespace RalleTo.Pages
       Padding_panel.Controls.Add(label3);
       Padding_panel.Controls.Add(label4);
       Padding_panel.Controls.Add(label5);
+      Padding_panel.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       Padding_panel.Location = new System.Drawing.Point(12, 56);
       Padding_panel.Name = "Padding_panel";
       Padding_panel.Size = new System.Drawing.Size(216, 120);
       // 
       // cUseSystemFont
       // 
+      cUseSystemFont.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cUseSystemFont.Location = new System.Drawing.Point(8, 190);
       cUseSystemFont.Name = "cUseSystemFont";
       cUseSystemFont.Size = new System.Drawing.Size(220, 20);
@@ -151,33 +164,41 @@ namespace RalleTo.Pages
       // 
       // FontSettings_panel: name, size, colour, bold, ClearType
       // 
+      label6.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label6.Location = new System.Drawing.Point(0, 0);
       label6.Size = new System.Drawing.Size(80, 20);
       label6.Text = "Font Name:";
+      cFontName.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cFontName.Location = new System.Drawing.Point(80, 0);
       cFontName.Name = "cFontName";
       cFontName.Size = new System.Drawing.Size(132, 22);
       cFontName.TabIndex = 0;
+      label7.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label7.Location = new System.Drawing.Point(0, 24);
       label7.Size = new System.Drawing.Size(72, 20);
       label7.Text = "Font Size:";
+      cFontSize.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cFontSize.Location = new System.Drawing.Point(112, 24);
       cFontSize.Name = "cFontSize";
       cFontSize.Size = new System.Drawing.Size(100, 22);
       cFontSize.TabIndex = 1;
+      label8.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       label8.Location = new System.Drawing.Point(0, 48);
       label8.Size = new System.Drawing.Size(72, 20);
       label8.Text = "Font Color:";
       cFontColor.BackColor = System.Drawing.Color.Black;
+      cFontColor.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cFontColor.Location = new System.Drawing.Point(78, 48);
       cFontColor.Name = "cFontColor";
       cFontColor.Size = new System.Drawing.Size(134, 16);
       cFontColor.TabIndex = 2;
+      cBoldFont.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cBoldFont.Location = new System.Drawing.Point(0, 72);
       cBoldFont.Name = "cBoldFont";
       cBoldFont.Size = new System.Drawing.Size(200, 20);
       cBoldFont.TabIndex = 3;
       cBoldFont.Text = "Use bold font";
+      cClearType.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       cClearType.Location = new System.Drawing.Point(0, 96);
       cClearType.Name = "cClearType";
       cClearType.Size = new System.Drawing.Size(200, 20);
@@ -191,16 +212,19 @@ namespace RalleTo.Pages
       FontSettings_panel.Controls.Add(label6);
       FontSettings_panel.Controls.Add(label7);
       FontSettings_panel.Controls.Add(label8);
+      FontSettings_panel.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       FontSettings_panel.Location = new System.Drawing.Point(12, 236);
       FontSettings_panel.Name = "FontSettings_panel";
       FontSettings_panel.Size = new System.Drawing.Size(216, 120);
       // 
       // groupBox1, groupBox2
       // 
+      groupBox1.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       groupBox1.Location = new System.Drawing.Point(6, 34);
       groupBox1.Size = new System.Drawing.Size(228, 148);
       groupBox1.TabStop = false;
       groupBox1.Text = "Padding:";
+      groupBox2.Anchor = (System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right);
       groupBox2.Location = new System.Drawing.Point(6, 214);
       groupBox2.Size = new System.Drawing.Size(228, 150);
       groupBox2.TabStop = false;
