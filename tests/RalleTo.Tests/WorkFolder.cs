@@ -13,12 +13,13 @@ namespace RalleTo.Tests
 {
     /// <summary>
     /// A temporary work folder that the program's registry value WorkDir points at while a test
-    /// runs; the value the user had is put back afterwards.
+    /// runs; the values the user had are put back afterwards.
     /// </summary>
     public sealed class WorkFolder : IDisposable
     {
+        private static readonly string[] names = { "WorkDir", "StyleParameterFile" };
         public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        private readonly object previous;
+        private readonly object[] previous = new object[names.Length];
         private XmlDocument xml;
 
         public WorkFolder()
@@ -26,7 +27,7 @@ namespace RalleTo.Tests
             Directory.CreateDirectory(Path);
             using (RegistryKey key = Defs.RegHive.CreateSubKey(Defs.REGPATH))
             {
-                previous = key.GetValue("WorkDir");
+                for (int i = 0; i < names.Length; i++) previous[i] = key.GetValue(names[i]);
                 key.SetValue("WorkDir", Path);
             }
         }
@@ -67,8 +68,11 @@ namespace RalleTo.Tests
         {
             using (RegistryKey key = Defs.RegHive.CreateSubKey(Defs.REGPATH))
             {
-                if (previous == null) key.DeleteValue("WorkDir", false);
-                else key.SetValue("WorkDir", previous);
+                for (int i = 0; i < names.Length; i++)
+                {
+                    if (previous[i] == null) key.DeleteValue(names[i], false);
+                    else key.SetValue(names[i], previous[i]);
+                }
             }
             Directory.Delete(Path, true);
         }
