@@ -43,7 +43,7 @@ namespace RalleTo.Tests
         /// <summary>Loads a style file of the folder the way the Load tab does.</summary>
         public sStyle LoadStyle(string fileName)
         {
-            return new sStyle(new TOCEntry(TOC.GetDisplayName(fileName), fileName, Utils.Utils.GetFilePath(fileName)), ref xml);
+            return new sStyle(Entry(fileName), ref xml);
         }
 
         /// <summary>Writes the style into the document it was read from, saves it and loads it again.</summary>
@@ -55,13 +55,19 @@ namespace RalleTo.Tests
 
         public fFunction LoadFunction(string fileName)
         {
-            return new fFunction(new TOCEntry(TOC.GetDisplayName(fileName), fileName, Utils.Utils.GetFilePath(fileName)), ref xml);
+            return new fFunction(Entry(fileName), ref xml);
         }
 
         public fFunction SaveAndReload(fFunction function)
         {
             Assert.True(function.Write(function.LoadedFile, ref xml));
             return LoadFunction(function.LoadedFile.FileName);
+        }
+
+        /// <summary>The entry of a file of the folder, as the Load list holds it.</summary>
+        private static TOCEntry Entry(string fileName)
+        {
+            return new TOCEntry(TOC.GetDisplayName(fileName), fileName, Utils.Utils.GetFilePath(fileName));
         }
 
         public void Dispose()
