@@ -164,5 +164,28 @@ namespace RalleTo.Tests
                 Assert.False(reloaded.DisplayFilters.Status.DisplayTentative.Value);
             }
         }
+
+        [Fact]
+        public void NoDropDownBoxOfAnyPageCanBeTypedInto()
+        {
+            foreach (System.Type type in typeof(StyleLayoutPage).Assembly.GetTypes())
+            {
+                if (type.Namespace != "RalleTo.Pages" || !typeof(Control).IsAssignableFrom(type)) continue;
+                var page = (Control)System.Activator.CreateInstance(type);
+                foreach (ComboBox box in Boxes(page))
+                {
+                    Assert.True(box.DropDownStyle == ComboBoxStyle.DropDownList, type.Name + "." + box.Name);
+                }
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<ComboBox> Boxes(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is ComboBox) yield return (ComboBox)control;
+                foreach (ComboBox box in Boxes(control)) yield return box;
+            }
+        }
     }
 }

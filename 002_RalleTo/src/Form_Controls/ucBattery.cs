@@ -41,6 +41,7 @@ namespace RalleTo.Form_Controls
 			this.Items.Add("When Medium");
 			this.Items.Add("When High");
 			this.Items.Add("When Very High");
+			this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Size = new System.Drawing.Size(100, 22);
 
 			this.ResumeLayout(false);

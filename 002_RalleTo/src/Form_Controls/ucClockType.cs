@@ -44,6 +44,7 @@ namespace RalleTo.Form_Controls
             Items.Add ("Analog");
             Items.Add ("Digital");
 
+            DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Size = new System.Drawing.Size (100, 22);
             ResumeLayout(false);
         }

@@ -32,6 +32,7 @@ namespace RalleTo.Form_Controls
             Items.Add ("Contrast");
             Items.Add ("Emphasize");
 
+            DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Size = new System.Drawing.Size (100, 22);
             ResumeLayout(false);
         }

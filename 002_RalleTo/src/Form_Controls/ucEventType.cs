@@ -36,6 +36,7 @@ namespace RalleTo.Form_Controls
 			this.Items.Add("None");
 			this.Items.Add("All");
 			this.Items.Add("Today Only");
+			this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Size = new System.Drawing.Size(100, 22);
 
 			this.ResumeLayout(false);

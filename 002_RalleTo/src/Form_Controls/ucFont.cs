@@ -25,6 +25,7 @@ namespace RalleTo.Form_Controls
                 Items.Add (family.Name);
             }
 
+            DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Size = new System.Drawing.Size (100, 22);
             ResumeLayout(false);
         }

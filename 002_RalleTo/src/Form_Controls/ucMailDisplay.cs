@@ -48,6 +48,7 @@ namespace RalleTo.Form_Controls
             Items.Add ("Yes, summary");
             Items.Add ("Yes, separate");
 
+            DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             Size = new System.Drawing.Size (100, 22);
             ResumeLayout(false);
         }

@@ -37,6 +37,7 @@ namespace RalleTo.Form_Controls
             this.Items.Add("Count");
 			this.Items.Add("Phone number");
 			this.Items.Add("Name of caller");
+			this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Size = new System.Drawing.Size(100, 22);
 
 			this.ResumeLayout(false);

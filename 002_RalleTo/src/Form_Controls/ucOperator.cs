@@ -117,6 +117,7 @@ namespace RalleTo.Form_Controls
       Items.Add("No");
       Items.Add("Yes, always");
       Items.Add("Yes, filtered...");
+			this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Size = new System.Drawing.Size(100, 22);
 			this.ResumeLayout(false);
 

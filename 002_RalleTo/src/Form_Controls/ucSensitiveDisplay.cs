@@ -117,6 +117,7 @@ namespace RalleTo.Form_Controls
       Items.Add("No");
       Items.Add("Yes");
       Items.Add("Placeholder");
+			this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.ResumeLayout(false);
 
 		}

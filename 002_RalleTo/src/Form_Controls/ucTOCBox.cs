@@ -42,6 +42,7 @@ namespace RalleTo.Form_Controls
 			// ucTOCBox
 			// 
 			this.Name = "ucTOCBox";
+			this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.Size = new System.Drawing.Size(239, 272);
 			this.ResumeLayout(false);
 

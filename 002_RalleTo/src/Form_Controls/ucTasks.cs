@@ -43,6 +43,7 @@ namespace RalleTo.Form_Controls
             this.Items.Add("Active");
             this.Items.Add("DueToday/Overdue/Active");
             this.Items.Add("SumDueTodayOverdue(Active)");
+            this.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Size = new System.Drawing.Size(100, 22);
 
             this.ResumeLayout(false);

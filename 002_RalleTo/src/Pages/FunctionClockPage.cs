@@ -75,6 +75,7 @@ namespace RalleTo.Pages
             cClockDisplay.Items.Add("12 hours, no leading zero");
             cClockDisplay.Items.Add("24 hours, leading zero");
             cClockDisplay.Items.Add("24 hours, no leading zero");
+            cClockDisplay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cClockDisplay.Location = new System.Drawing.Point(12, 30);
             cClockDisplay.Name = "cClockDisplay";
             cClockDisplay.Size = new System.Drawing.Size(216, 22);

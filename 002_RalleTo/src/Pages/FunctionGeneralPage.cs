@@ -107,6 +107,7 @@ namespace RalleTo.Pages
             this.Application_comboBox.Items.Add("Do nothing");
             this.Application_comboBox.Items.Add("Launch the default application");
             this.Application_comboBox.Items.Add("Launch this application:");
+            this.Application_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Application_comboBox.Location = new System.Drawing.Point(12, 144);
             this.Application_comboBox.Name = "Application_comboBox";
             this.Application_comboBox.Size = new System.Drawing.Size(216, 22);
@@ -117,6 +118,7 @@ namespace RalleTo.Pages
             this.Arguments_comboBox.Items.Add("Do not attach parameters");
             this.Arguments_comboBox.Items.Add("Attach default parameters");
             this.Arguments_comboBox.Items.Add("Attach these parameters:");
+            this.Arguments_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Arguments_comboBox.Location = new System.Drawing.Point(12, 192);
             this.Arguments_comboBox.Name = "Arguments_comboBox";
             this.Arguments_comboBox.Size = new System.Drawing.Size(216, 22);
@@ -160,6 +162,7 @@ namespace RalleTo.Pages
             this.Event_comboBox.Items.Add("SMS tap");
             this.Event_comboBox.Items.Add("Task tap");
             this.Event_comboBox.Items.Add("Voicemail tap");
+            this.Event_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.Event_comboBox.Location = new System.Drawing.Point(6, 42);
             this.Event_comboBox.Name = "Event_comboBox";
             this.Event_comboBox.Size = new System.Drawing.Size(216, 22);

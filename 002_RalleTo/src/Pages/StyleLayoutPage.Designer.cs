@@ -66,6 +66,7 @@ namespace RalleTo.Pages
             // 
             this.cResolution.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.cResolution.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cResolution.Location = new System.Drawing.Point(90, 108);
             this.cResolution.Name = "cResolution";
             this.cResolution.Size = new System.Drawing.Size(140, 22);
