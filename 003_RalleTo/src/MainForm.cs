@@ -1551,6 +1551,9 @@ namespace RalleTo
 
         private void LoadPage_Load_button_Click()
         {
+            // The user's pick is taken before the prompt: the repaint that DoEvents runs below
+            // refreshes the list, which selects the loaded style again.
+            object picked = LoadPage_TOCList.SelectedItem;
             // Collects pending page edits first, so the comparison with MasterStyle includes
             // changes not yet read back from the controls.
             GetAllPageData();
@@ -1566,14 +1569,14 @@ namespace RalleTo
 
             // The discard prompt comes before this check. Cancelling it keeps the edits even when
             // no list entry is selected.
-            if (LoadPage_TOCList.SelectedItem == null)
+            if (picked == null)
             {
                 MessageBox.Show("No style is selected");
                 return;
             }
 
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            LoadedStyleFile = (RalleTo.Utils.TOCEntry)LoadPage_TOCList.SelectedItem;
+            LoadedStyleFile = (RalleTo.Utils.TOCEntry)picked;
             LoadPage_Message_label.Text = "Loading...";
             // Forces the label to paint now, because Load_Style blocks the UI thread.
             LoadPage_Message_label.Refresh();
@@ -1814,6 +1817,7 @@ namespace RalleTo
             // found" is shown.
             RegistryKey regVersion = Defs.RegHive.OpenSubKey(Defs.REGPATH, true);
             string version = (string)regVersion.GetValue("PluginVersion", "Not found");
+            regVersion.Close();
             return version;
         }
 

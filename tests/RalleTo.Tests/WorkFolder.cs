@@ -13,11 +13,13 @@ namespace RalleTo.Tests
 {
     /// <summary>
     /// A temporary work folder that the program's registry value WorkDir points at while a test
-    /// runs; the values the user had are put back afterwards.
+    /// runs, with no active or fixed style set; the values the user had are put back afterwards.
     /// </summary>
     public sealed class WorkFolder : IDisposable
     {
-        private static readonly string[] names = { "WorkDir", "StyleParameterFile" };
+        // The values the tests set, under their keys: the work folder, the active style and a theme's fixed style.
+        private static readonly string[] keys = { Defs.REGPATH, Defs.REGPATH, Defs.TODAYREGPATH };
+        private static readonly string[] names = { "WorkDir", "StyleParameterFile", "QUARITIXClockPluginFixedStyle" };
         public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         private readonly object[] previous = new object[names.Length];
         private XmlDocument xml;
@@ -25,10 +27,19 @@ namespace RalleTo.Tests
         public WorkFolder()
         {
             Directory.CreateDirectory(Path);
-            using (RegistryKey key = Defs.RegHive.CreateSubKey(Defs.REGPATH))
+            for (int i = 0; i < names.Length; i++) previous[i] = Set(keys[i], names[i], null);
+            Set(Defs.REGPATH, "WorkDir", Path);
+        }
+
+        /// <summary>Sets a registry value, or deletes it for null, and returns what it was.</summary>
+        public static object Set(string keyPath, string name, object value)
+        {
+            using (RegistryKey key = Defs.RegHive.CreateSubKey(keyPath))
             {
-                for (int i = 0; i < names.Length; i++) previous[i] = key.GetValue(names[i]);
-                key.SetValue("WorkDir", Path);
+                object old = key.GetValue(name);
+                if (value == null) key.DeleteValue(name, false);
+                else key.SetValue(name, value);
+                return old;
             }
         }
 
@@ -72,14 +83,7 @@ namespace RalleTo.Tests
 
         public void Dispose()
         {
-            using (RegistryKey key = Defs.RegHive.CreateSubKey(Defs.REGPATH))
-            {
-                for (int i = 0; i < names.Length; i++)
-                {
-                    if (previous[i] == null) key.DeleteValue(names[i], false);
-                    else key.SetValue(names[i], previous[i]);
-                }
-            }
+            for (int i = 0; i < names.Length; i++) Set(keys[i], names[i], previous[i]);
             Directory.Delete(Path, true);
         }
     }

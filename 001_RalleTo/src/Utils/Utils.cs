@@ -84,9 +84,10 @@ namespace RalleTo.Utils
 			Microsoft.Win32.RegistryKey rcRegKey = null;
 			try
 			{
-				// The fixed style is read from a different key on the Pocket platform, but the
-				// fallback below always reads from REGPATH.
-				if (_platform == Enums.Platform.PocketPC)
+				// The fixed style is read from a different key on the Pocket platform (and on AUTO,
+				// since only a Pocket PC has the Today screen), but the fallback below always reads
+				// from REGPATH.
+				if (_platform != Enums.Platform.Smartphone)
 				{
 					// OpenSubKey returns null when the key is absent, which leaves RetVal empty
 					// and falls through to the stored file name.
