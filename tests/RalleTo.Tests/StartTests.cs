@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using RalleTo.Utils;
 using Xunit;
 
@@ -63,7 +62,8 @@ namespace RalleTo.Tests
                 form.Menu.MenuItems[0].PerformClick();
 
                 Assert.Equal(260, MainForm.style.Clock.Layout.Orientation[0].PluginHeight.Value);
-                Assert.Equal("night.mwsst.xml", Registry.CurrentUser.OpenSubKey(Defs.REGPATH).GetValue("StyleParameterFile"));
+                bool fixedStyle = false;
+                Assert.Equal("night.mwsst.xml", Utils.Utils.GetStyleFileName(ref fixedStyle, Enums.Platform.AUTO));
             }
         }
 
