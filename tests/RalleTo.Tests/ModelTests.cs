@@ -20,10 +20,12 @@ namespace RalleTo.Tests
 
                 style.Clock.ClockFace.Transparency.Value = 40;
                 style.Clock.Date.Font.Bold.Value = true;
+                style._vVersion = new System.Version("1.1");
                 sStyle reloaded = folder.SaveAndReload(style);
 
                 Assert.True(reloaded == style);
                 Assert.Equal(40, reloaded.Clock.ClockFace.Transparency.Value);
+                Assert.Equal(new System.Version("1.1"), reloaded._vVersion);
             }
         }
 
@@ -43,6 +45,17 @@ namespace RalleTo.Tests
                 Assert.Equal(new[] { "my.clock", "Night" }, list.Select(e => e.DisplayName));
                 Assert.Equal(new[] { "my.clock.mwsst.xml", "Night.mwsst.xml" }, list.Select(e => e.FileName));
             }
+        }
+
+        [Fact]
+        public void ValuesCompareWithNullWithoutThrowing()
+        {
+            Assert.False(new aColor() == null);
+            Assert.True(new aColor() != null);
+            Assert.False(new aEdgeEnhancement() == null);
+            Assert.True(null != new aEdgeEnhancement());
+            Assert.False(new aEvent() == null);
+            Assert.True(new aEvent() != null);
         }
 
         [Fact]

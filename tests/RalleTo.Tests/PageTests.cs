@@ -117,7 +117,9 @@ namespace RalleTo.Tests
                 Find<ComboBox>(page, "cClockDisplay").SelectedIndex = (int)Enums.eClockDisplay.h24lz;
                 page.GetPageData(ref function);
 
-                Assert.Equal(Enums.eClockDisplay.h24lz, folder.SaveAndReload(function).Clock.Display.Value);
+                fFunction reloaded = folder.SaveAndReload(function);
+                Assert.Equal(Enums.eClockDisplay.h24lz, reloaded.Clock.Display.Value);
+                Assert.Equal(Defs.FunctionXMLVersion, reloaded._vVersion);
             }
         }
 

@@ -59,6 +59,7 @@ namespace RalleTo.XML_Params
         #region Overridden Operators
         public static bool operator == (aColor object1, aColor object2)
         {
+            if ((object)object1 == null || (object)object2 == null) { return (object)object1 == (object)object2; }
             if (object1.Value != object2.Value) { return false; }
 
             return true;
@@ -66,6 +67,7 @@ namespace RalleTo.XML_Params
 
         public static bool operator != (aColor object1, aColor object2)
         {
+            if ((object)object1 == null || (object)object2 == null) { return (object)object1 != (object)object2; }
             if (object1.Value != object2.Value) { return true; }
 
             return false;

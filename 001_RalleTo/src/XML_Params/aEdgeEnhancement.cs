@@ -32,12 +32,14 @@ namespace RalleTo.XML_Params
 
         public static bool operator ==(aEdgeEnhancement object1, aEdgeEnhancement object2)
         {
+            if ((object)object1 == null || (object)object2 == null) { return (object)object1 == (object)object2; }
             if (object1.Value != object2.Value) { return false; }
             return true;
         }
 
         public static bool operator !=(aEdgeEnhancement object1, aEdgeEnhancement object2)
         {
+            if ((object)object1 == null || (object)object2 == null) { return (object)object1 != (object)object2; }
             if (object1.Value != object2.Value) { return true; }
             return false;
         }

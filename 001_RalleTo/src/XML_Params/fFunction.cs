@@ -155,7 +155,7 @@ namespace RalleTo.XML_Params
 				// 1. parse file version
 				XmlNode baseNode;
 				// do version stuff
-				baseNode = xmlFile.SelectSingleNode("PelsaTec/Function/Version");
+				baseNode = xmlFile.SelectSingleNode("PelsaTec/Version");
 				if (baseNode != null)
 				{
 					_sVersion.Parse(ref baseNode);

@@ -56,8 +56,7 @@ namespace RalleTo.XML_Params
 		}
 
 		/// <summary>
-		/// Equality ignores Name, yet the hash uses only Name, so two equal orientations with
-		/// different names can hash differently; avoid them as dictionary keys.
+		/// Equality ignores Name, so the hash uses a layout value and equal orientations hash alike.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
@@ -68,7 +67,7 @@ namespace RalleTo.XML_Params
 
 		public override int GetHashCode()
 		{
-			return Name.GetHashCode();
+			return PluginHeight.GetHashCode();
 		}
 
 		public override string ToString()

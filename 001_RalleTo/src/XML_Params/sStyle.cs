@@ -157,7 +157,7 @@ namespace RalleTo.XML_Params
 
                 xmlFile.Load (reader);
 
-                XmlNode element7 = xmlFile.SelectSingleNode ("MobileWithStyle/Style/Version");
+                XmlNode element7 = xmlFile.SelectSingleNode ("MobileWithStyle/Version");
                 if (element7 != null)
                 {
                     this._sVersion.Parse (ref element7);
