@@ -101,7 +101,44 @@ namespace RalleTo.Tests
 
                 Assert.Equal(0, style.Clock.Layout.Orientation[0].ClockWidth.Value);
                 Assert.Equal(240, style.Clock.Layout.Orientation[0].PluginHeight.Value);
+
+                // With no resolution the detail fields stay disabled.
+                style.Clock.Layout.Orientation.Clear();
+                page.Refresh(style);
+                Assert.False(Find<Panel>(page, "ResolutionDetails_panel").Enabled);
             }
+        }
+
+        [Fact]
+        public void HandsPageSavesANoneSurfaceAsNone()
+        {
+            using (var folder = new WorkFolder())
+            {
+                folder.Add("s.mwsst.xml", Style("<ClockHands><SurfaceOrigin>Color</SurfaceOrigin></ClockHands>"));
+                sStyle style = folder.LoadStyle("s.mwsst.xml");
+                var page = new StyleHandsPage();
+
+                page.Refresh(ref style);
+                ucTOCBox surface = Find<ucTOCBox>(page, "cSurface");
+                Assert.Equal("Solid Color", surface.Text);
+                surface.SelectedIndex = surface.FindStringExact("None");
+                page.GetPageData(ref style);
+
+                sStyle reloaded = folder.SaveAndReload(style);
+                Assert.Equal(Enums.eOrigin.None, reloaded.Clock.ClockHands.SurfaceOrigin.Value);
+                page.Refresh(ref reloaded);
+                Assert.Equal("None", surface.Text);
+            }
+        }
+
+        [Fact]
+        public void ColorPickerStopsItsTimerWhenDisposed()
+        {
+            var picker = new ucColorPicker();
+            var timer = (Timer)typeof(ucColorPicker).GetField("timer1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(picker);
+            timer.Enabled = true;
+            picker.Dispose();
+            Assert.False(timer.Enabled);
         }
 
         [Fact]

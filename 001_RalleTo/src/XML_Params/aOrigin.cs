@@ -60,9 +60,8 @@ namespace RalleTo.XML_Params
       #region XML Input/Output
 
       /// <summary>
-      /// Unlike aTaskDisplay, matching here is exact and case-sensitive, so "color" and "None" both
-      /// fall through to Background. Write stores the member name, so the three matched names read
-      /// back unchanged.
+      /// Unlike aTaskDisplay, matching here is exact and case-sensitive, so "color" falls through to
+      /// Background. Write stores the member name, so the four matched names read back unchanged.
       /// </summary>
       public void Parse(ref XmlNode baseNode)
       {
@@ -70,6 +69,7 @@ namespace RalleTo.XML_Params
         if (parsedvalue == Enums.eOrigin.Background.ToString()) { origin = Enums.eOrigin.Background; return; }
         if (parsedvalue == Enums.eOrigin.Color.ToString()) { origin = Enums.eOrigin.Color; return; }
         if (parsedvalue == Enums.eOrigin.File.ToString()) { origin = Enums.eOrigin.File; return; }
+        if (parsedvalue == Enums.eOrigin.None.ToString()) { origin = Enums.eOrigin.None; return; }
 
         origin = Enums.eOrigin.Background;
       }

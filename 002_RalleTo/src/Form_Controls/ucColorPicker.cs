@@ -384,7 +384,8 @@ namespace RalleTo.Form_Controls
             this.Blue_trackBar = new System.Windows.Forms.TrackBar();
             this.Red_trackBar = new System.Windows.Forms.TrackBar();
             this.Result_area = new System.Windows.Forms.Button();
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // Color_textBox

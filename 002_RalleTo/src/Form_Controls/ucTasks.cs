@@ -74,7 +74,7 @@ namespace RalleTo.Form_Controls
                 {
                     // The item order must match the numeric order of eTaskDisplay, because the
                     // index is cast straight to it.
-                    return (Enums.eTaskDisplay) SelectedIndex;
+                    if (SelectedIndex >= 0) return (Enums.eTaskDisplay) SelectedIndex;
                 }
                 catch
                 {

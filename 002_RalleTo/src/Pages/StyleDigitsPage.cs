@@ -91,6 +91,9 @@ namespace RalleTo.Pages
 					case TOCEntry.e_TOCType.SolidColor:
 						digits.SurfaceOrigin.Value = Enums.eOrigin.Color;
 						break;
+					case TOCEntry.e_TOCType.None:
+						digits.SurfaceOrigin.Value = Enums.eOrigin.None;
+						break;
 					default:
 						digits.SurfaceOrigin.Value = Enums.eOrigin.Background;
 						break;

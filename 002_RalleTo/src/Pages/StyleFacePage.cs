@@ -128,7 +128,7 @@ namespace RalleTo.Pages
 						_style.Clock.ClockFace.SurfaceImageFile.Value = entry.FileName;
 						break;
 					// The "None" surface entry appears in Refresh only for eOrigin.None; selecting
-					// it falls to default and saves PARENT, so NULL does not survive a round trip.
+					// it falls to default and saves None, so None survives a round trip.
 					case TOCEntry.e_TOCType.Background:
 						_style.Clock.ClockFace.SurfaceImageFile.Value = "";
 						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.Background;
@@ -138,7 +138,7 @@ namespace RalleTo.Pages
 						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.Color;
 						break;
 					default:
-						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.Background;
+						_style.Clock.ClockFace.SurfaceOrigin.Value = Utils.Enums.eOrigin.None;
 						_style.Clock.ClockFace.SurfaceImageFile.Value = "";
 						break;
 				}

@@ -133,11 +133,10 @@ namespace RalleTo.Pages {
                         _style.Clock.ClockHands.SurfaceImageFile.Value = "";
                         _style.Clock.ClockHands.SurfaceOrigin.Value = Enums.eOrigin.Color;
                         break;
-                    // A None entry, or any other non-file type, is saved as the Background origin
-                    // rather than Disabled. After a save and reload, a surface that was None shows
-                    // as Background.
+                    // A None entry, or any other non-file type, is saved as the None origin, so a
+                    // surface that was None shows as None after a save and reload.
                     default:
-                        _style.Clock.ClockHands.SurfaceOrigin.Value = Enums.eOrigin.Background;
+                        _style.Clock.ClockHands.SurfaceOrigin.Value = Enums.eOrigin.None;
                         _style.Clock.ClockHands.SurfaceImageFile.Value = "";
                         break;
                 }

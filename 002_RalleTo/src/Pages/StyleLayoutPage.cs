@@ -368,7 +368,8 @@ namespace RalleTo.Pages
         {
             Main_panel.Enabled = true;
             Main_panel.Visible = true;
-            ResolutionDetails_panel.Enabled = true;
+            // With no resolutions the detail fields stay disabled, as PrepareLayoutSettings left them.
+            ResolutionDetails_panel.Enabled = cResolution.Items.Count > 0;
             ResolutionDetails_panel.Visible = true;
         }
 

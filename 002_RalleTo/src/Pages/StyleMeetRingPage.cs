@@ -93,6 +93,9 @@ namespace RalleTo.Pages
 					case TOCEntry.e_TOCType.SolidColor:
 						ring.SurfaceOrigin.Value = Enums.eOrigin.Color;
 						break;
+					case TOCEntry.e_TOCType.None:
+						ring.SurfaceOrigin.Value = Enums.eOrigin.None;
+						break;
 					default:
 						ring.SurfaceOrigin.Value = Enums.eOrigin.Background;
 						break;
