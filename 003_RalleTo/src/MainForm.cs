@@ -1717,15 +1717,15 @@ namespace RalleTo
             if (saveStyle || dorename)
             {
                 savedCreated = style.Write(_file, ref xmlStyleFile);
-                // After a write attempt, the baseline and the loaded entry move to the target
-                // file. This happens even if the write failed.
-                MasterStyle = new XML_Params.sStyle(style);
+                // After a write attempt the loaded entry moves to the target file; the baseline
+                // moves only when the write succeeded, so unsaved edits stay unsaved.
+                if (savedCreated) { MasterStyle = new XML_Params.sStyle(style); }
                 LoadedStyleFile = new TOCEntry(_file);
             }
             if (saveGlobal)
             {
                 savedGlobal = function.Write(LoadedFunctionFile, ref xmlFunctionFile);
-                MasterFunction = new XML_Params.fFunction(function);
+                if (savedGlobal) { MasterFunction = new XML_Params.fFunction(function); }
             }
             string globaltext = string.Empty;
             if (saveGlobal)
@@ -1815,7 +1815,8 @@ namespace RalleTo
         {
             // Reads the plugin version the clock plugin stored. When the value is absent, "Not
             // found" is shown.
-            RegistryKey regVersion = Defs.RegHive.OpenSubKey(Defs.REGPATH, true);
+            RegistryKey regVersion = Defs.RegHive.OpenSubKey(Defs.REGPATH);
+            if (regVersion == null) { return "Not found"; }
             string version = (string)regVersion.GetValue("PluginVersion", "Not found");
             regVersion.Close();
             return version;
