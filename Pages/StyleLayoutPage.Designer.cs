@@ -45,8 +45,8 @@ namespace RalleTo.Pages
             this.cClockWidth = new System.Windows.Forms.NumericUpDown();
             this.cPluginHeight = new System.Windows.Forms.NumericUpDown();
             this.AddResolution_panel = new System.Windows.Forms.Panel();
+            this.AddResolution_Cancel_button = new System.Windows.Forms.Button();
             this.AddResolution_Create_button = new System.Windows.Forms.Button();
-            this.AdResolution_Cancel_button = new System.Windows.Forms.Button();
             this.cHeight = new System.Windows.Forms.NumericUpDown();
             this.cWidth = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
@@ -278,8 +278,8 @@ namespace RalleTo.Pages
             // 
             this.AddResolution_panel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
+            this.AddResolution_panel.Controls.Add(this.AddResolution_Cancel_button);
             this.AddResolution_panel.Controls.Add(this.AddResolution_Create_button);
-            this.AddResolution_panel.Controls.Add(this.AdResolution_Cancel_button);
             this.AddResolution_panel.Controls.Add(this.cHeight);
             this.AddResolution_panel.Controls.Add(this.cWidth);
             this.AddResolution_panel.Controls.Add(this.label3);
@@ -289,25 +289,25 @@ namespace RalleTo.Pages
             this.AddResolution_panel.Name = "AddResolution_panel";
             this.AddResolution_panel.Size = new System.Drawing.Size(240, 282);
             // 
+            // AddResolution_Cancel_button
+            // 
+            this.AddResolution_Cancel_button.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.AddResolution_Cancel_button.Location = new System.Drawing.Point(120, 112);
+            this.AddResolution_Cancel_button.Name = "AddResolution_Cancel_button";
+            this.AddResolution_Cancel_button.Size = new System.Drawing.Size(72, 20);
+            this.AddResolution_Cancel_button.TabIndex = 10;
+            this.AddResolution_Cancel_button.Text = "Cancel";
+            this.AddResolution_Cancel_button.Click += new System.EventHandler(this.AddResolution_Cancel_button_Click);
+            // 
             // AddResolution_Create_button
             // 
-            this.AddResolution_Create_button.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.AddResolution_Create_button.Location = new System.Drawing.Point(120, 112);
+            this.AddResolution_Create_button.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.AddResolution_Create_button.Location = new System.Drawing.Point(24, 112);
             this.AddResolution_Create_button.Name = "AddResolution_Create_button";
             this.AddResolution_Create_button.Size = new System.Drawing.Size(72, 20);
-            this.AddResolution_Create_button.TabIndex = 10;
-            this.AddResolution_Create_button.Text = "Cancel";
+            this.AddResolution_Create_button.TabIndex = 9;
+            this.AddResolution_Create_button.Text = "Create";
             this.AddResolution_Create_button.Click += new System.EventHandler(this.AddResolution_Create_button_Click);
-            // 
-            // AdResolution_Cancel_button
-            // 
-            this.AdResolution_Cancel_button.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.AdResolution_Cancel_button.Location = new System.Drawing.Point(24, 112);
-            this.AdResolution_Cancel_button.Name = "AdResolution_Cancel_button";
-            this.AdResolution_Cancel_button.Size = new System.Drawing.Size(72, 20);
-            this.AdResolution_Cancel_button.TabIndex = 9;
-            this.AdResolution_Cancel_button.Text = "Create";
-            this.AdResolution_Cancel_button.Click += new System.EventHandler(this.AdResolution_Cancel_button_Click);
             // 
             // cHeight
             // 
@@ -471,8 +471,8 @@ namespace RalleTo.Pages
         private System.Windows.Forms.NumericUpDown cClockCenterX;
         private System.Windows.Forms.NumericUpDown cClockWidth;
         private System.Windows.Forms.Panel AddResolution_panel;
+        private System.Windows.Forms.Button AddResolution_Cancel_button;
         private System.Windows.Forms.Button AddResolution_Create_button;
-        private System.Windows.Forms.Button AdResolution_Cancel_button;
         public System.Windows.Forms.NumericUpDown cHeight;
         public System.Windows.Forms.NumericUpDown cWidth;
         private System.Windows.Forms.Label label3;

@@ -61,10 +61,10 @@ namespace RalleTo.Pages
 
         private void PrepareLayoutSettings(sStyle _style, string _selectedLayout)
         {
-            string qCurrentLayout = _selectedLayout;
+            string sCurrentLayout = _selectedLayout;
             // An empty selection means the current screen size is preselected.
-            if (qCurrentLayout == string.Empty)
-                qCurrentLayout = Utils.Utils.getCurrentScreenSize();
+            if (sCurrentLayout == string.Empty)
+                sCurrentLayout = Utils.Utils.getCurrentScreenSize();
 
             cResolution.Items.Clear();
             int iCurrentIndex = -1;
@@ -76,7 +76,7 @@ namespace RalleTo.Pages
                 cResolution.Items.Add(Layout);
                 // The selected layout is matched by Name. If nothing matches, the first item is
                 // used.
-                if (Layout.Name == qCurrentLayout)
+                if (Layout.Name == sCurrentLayout)
                     iCurrentIndex = i;
             }
 
@@ -124,16 +124,16 @@ namespace RalleTo.Pages
         {
             // With nothing selected a fresh sOrientation is used, so every field reaches its catch
             // or its own default.
-            var dLayout = new sOrientation();
+            var Layout = new sOrientation();
             if (cResolution.SelectedItem != null)
-                dLayout = (sOrientation)cResolution.SelectedItem;
+                Layout = (sOrientation)cResolution.SelectedItem;
 
             // Each field is set in its own try block. Setting a value outside a control's
             // Minimum..Maximum throws, and that field then falls back to its Minimum while the
             // other fields still load.
             try
             {
-                cPluginHeight.Value = dLayout.PluginHeight.Value;
+                cPluginHeight.Value = Layout.PluginHeight.Value;
             }
             catch
             {
@@ -142,7 +142,7 @@ namespace RalleTo.Pages
 
             try
             {
-                cClockWidth.Value = dLayout.ClockWidth.Value;
+                cClockWidth.Value = Layout.ClockWidth.Value;
             }
             catch
             {
@@ -151,7 +151,7 @@ namespace RalleTo.Pages
 
             try
             {
-                cClockCenterX.Value = dLayout.ClockCenterPositionX.Value;
+                cClockCenterX.Value = Layout.ClockCenterPositionX.Value;
             }
             catch
             {
@@ -160,7 +160,7 @@ namespace RalleTo.Pages
 
             try
             {
-                cClockCenterY.Value = dLayout.ClockCenterPositionY.Value;
+                cClockCenterY.Value = Layout.ClockCenterPositionY.Value;
             }
             catch
             {
@@ -168,7 +168,7 @@ namespace RalleTo.Pages
             }
             try
             {
-                cDateOffset.Value = dLayout.DateOffsetY.Value;
+                cDateOffset.Value = Layout.DateOffsetY.Value;
             }
             catch
             {
@@ -215,10 +215,10 @@ namespace RalleTo.Pages
         {
             if (cResolution.SelectedItem != null)
             {
-                var dLayout = (sOrientation)cResolution.SelectedItem;
+                var Layout = (sOrientation)cResolution.SelectedItem;
                 if (
                     MessageBox.Show(
-                        "Please acknowledge that you want to delete all settings for the resolution '" + dLayout.Name +
+                        "Please acknowledge that you want to delete all settings for the resolution '" + Layout.Name +
                         "'", "Acknowledge removal", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation,
                         MessageBoxDefaultButton.Button1) == DialogResult.OK)
                 {
@@ -312,11 +312,10 @@ namespace RalleTo.Pages
             DisplayResolutionParams();
         }
 
-        private void AdResolution_Cancel_button_Click(object sender, EventArgs e)
+        private void AddResolution_Create_button_Click(object sender, EventArgs e)
         {
-            // The Create button is wired to this handler, despite its name. The text "WxH" built
-            // from the two inputs is the key matched against each layout's Name, so an existing
-            // resolution is selected rather than duplicated.
+            // The text "WxH" built from the two inputs is the key matched against each layout's
+            // Name, so an existing resolution is selected rather than duplicated.
             string sCurrentLayout = Convert.ToInt32(cWidth.Value) + "x" + Convert.ToInt32(cHeight.Value);
             bool bLayoutExists = false;
             for (int i = 0; i < cResolution.Items.Count; i++)
@@ -333,19 +332,19 @@ namespace RalleTo.Pages
 
             if (!bLayoutExists)
             {
-                var tNewLayout = new sOrientation(sCurrentLayout);
+                var NewLayout = new sOrientation(sCurrentLayout);
                 // New resolution defaults derive from the entered size. Integer division
                 // truncates. For 480x640 this gives a height of 640*3/4=480, a centre X of 240, a
                 // centre Y of 240, a clock width of 360 and a date offset of 120.
                 int iNewPluginHeight = (Convert.ToInt32(cHeight.Value) * 3 / 4);
-                tNewLayout.PluginHeight.Value = iNewPluginHeight;
-                tNewLayout.ClockCenterPositionX.Value = Convert.ToInt32(cWidth.Value) / 2;
-                tNewLayout.ClockCenterPositionY.Value = iNewPluginHeight / 2;
-                tNewLayout.ClockWidth.Value = (Convert.ToInt32(cWidth.Value) * 3 / 4);
-                tNewLayout.DateOffsetY.Value = iNewPluginHeight / 4;
+                NewLayout.PluginHeight.Value = iNewPluginHeight;
+                NewLayout.ClockCenterPositionX.Value = Convert.ToInt32(cWidth.Value) / 2;
+                NewLayout.ClockCenterPositionY.Value = iNewPluginHeight / 2;
+                NewLayout.ClockWidth.Value = (Convert.ToInt32(cWidth.Value) * 3 / 4);
+                NewLayout.DateOffsetY.Value = iNewPluginHeight / 4;
 
-                cResolution.Items.Add(tNewLayout);
-                cResolution.SelectedIndex = cResolution.Items.IndexOf(tNewLayout);
+                cResolution.Items.Add(NewLayout);
+                cResolution.SelectedIndex = cResolution.Items.IndexOf(NewLayout);
                 DisplayResolutionParams();
             }
 
@@ -374,9 +373,9 @@ namespace RalleTo.Pages
         }
 
         /// <summary>
-        /// The button wired here is labelled "Cancel", so it only closes the add view.
+        /// Cancel only closes the add view.
         /// </summary>
-        private void AddResolution_Create_button_Click(object sender, EventArgs e)
+        private void AddResolution_Cancel_button_Click(object sender, EventArgs e)
         {
             HideAddResolutionDialog();
         }
