@@ -79,11 +79,11 @@ namespace RalleTo.XML_Params
         /// </summary>
         public void Parse(ref XmlNode baseNode)
         {
-            string tteExistingValue = baseNode.InnerText;
+            string existingValue = baseNode.InnerText;
 
             try
             {
-                myevent = (Enums.eEvents)Enum.Parse(typeof(Enums.eEvents), tteExistingValue, true);
+                myevent = (Enums.eEvents)Enum.Parse(typeof(Enums.eEvents), existingValue, true);
             }
             catch
             {

@@ -91,10 +91,10 @@ namespace RalleTo.XML_Params
         /// </summary>
         public void Parse(ref XmlNode baseNode)
         {
-            string eStatus = baseNode.InnerText;
+            string text = baseNode.InnerText;
             try
             {
-                this.myLaunchType = (Enums.e_LaunchType)(Enum.Parse(typeof(Enums.e_LaunchType), eStatus, true));
+                this.myLaunchType = (Enums.e_LaunchType)(Enum.Parse(typeof(Enums.e_LaunchType), text, true));
             }
             catch
             {

@@ -237,7 +237,7 @@ namespace RalleTo.XML_Params
 
 			// The temporary name is fixed per folder, so two saves into the same folder at once
 			// would share it.
-			string filePath0 = _path + "\\Global.mwsgltemp.xml"; // the file is first saved under this temporary name
+			string tempFile = _path + "\\Global.mwsgltemp.xml"; // the file is first saved under this temporary name
 
 
 			XmlNode baseNode;
@@ -318,7 +318,7 @@ namespace RalleTo.XML_Params
 				wSettings.Indent = true;
 				// The writer is closed before the rename below so the temporary file is no longer
 				// held open.
-				XmlWriter xWriter = XmlWriter.Create(filePath0, wSettings);
+				XmlWriter xWriter = XmlWriter.Create(tempFile, wSettings);
 				xmlFile.Save(xWriter);
 				xWriter.Close();
 			}
@@ -331,13 +331,13 @@ namespace RalleTo.XML_Params
 			try // to rename the temporary file to the real file name
 			{
 				// if the file was saved under the temp file name...rename it to the correct file name, which will overwrite any existing file of that name.
-				if (File.Exists(filePath0))
+				if (File.Exists(tempFile))
 				{
 					// The old file is deleted first because File.Move will not overwrite an
 					// existing target.
 					if (File.Exists(_file.FullPath))
 						File.Delete(_file.FullPath);
-					File.Move(filePath0, _file.FullPath);
+					File.Move(tempFile, _file.FullPath);
 				}
 				else
 				{

@@ -95,9 +95,9 @@ namespace RalleTo.XML_Params {
           this.DigitalClock.Parse(ref xmlNode);
           continue;
         }
-        sOrientation obj = new sOrientation();
-        obj.Parse(ref xmlNode);
-        this.Orientation.Add(obj);
+        sOrientation orientation = new sOrientation();
+        orientation.Parse(ref xmlNode);
+        this.Orientation.Add(orientation);
       }
     }
 
@@ -111,12 +111,12 @@ namespace RalleTo.XML_Params {
       xmlNode = xmlFile.CreateNode(XmlNodeType.Element, Enums.e_sParamName.DigitalClock.ToString(), null);
       baseNode.AppendChild(xmlNode);
       this.DigitalClock.Write(ref xmlFile, ref xmlNode);
-      foreach (sOrientation orientation1 in this.Orientation) {
+      foreach (sOrientation orientation in this.Orientation) {
         // Each element name is "r" followed by the orientation's Name. Parse does not check this
         // name, because any non-flag child counts as an orientation.
-        xmlNode = xmlFile.CreateNode(XmlNodeType.Element, "r" + orientation1.Name, null);
+        xmlNode = xmlFile.CreateNode(XmlNodeType.Element, "r" + orientation.Name, null);
         baseNode.AppendChild(xmlNode);
-        orientation1.Write(ref xmlFile, ref xmlNode);
+        orientation.Write(ref xmlFile, ref xmlNode);
       }
     }
   }

@@ -157,10 +157,10 @@ namespace RalleTo.XML_Params
 
                 xmlFile.Load (reader);
 
-                XmlNode element7 = xmlFile.SelectSingleNode ("MobileWithStyle/Version");
-                if (element7 != null)
+                XmlNode versionElement = xmlFile.SelectSingleNode ("MobileWithStyle/Version");
+                if (versionElement != null)
                 {
-                    this._sVersion.Parse (ref element7);
+                    this._sVersion.Parse (ref versionElement);
                 }
                 else
                 {
@@ -213,37 +213,37 @@ namespace RalleTo.XML_Params
             // Same directory as the target, so the final Move stays on one volume.
             System.String tempFile = directory + @"\Style.mwssttemp.xml";
 
-            XmlNode element7 = xmlFile.SelectSingleNode ("MobileWithStyle");
-            if (element7 == null)
+            XmlNode rootElement = xmlFile.SelectSingleNode ("MobileWithStyle");
+            if (rootElement == null)
             {
-                element7 = xmlFile.CreateNode (XmlNodeType.Element, "MobileWithStyle", null);
-                xmlFile.AppendChild (element7);
+                rootElement = xmlFile.CreateNode (XmlNodeType.Element, "MobileWithStyle", null);
+                xmlFile.AppendChild (rootElement);
             }
-            XmlNode element6 = element7.SelectSingleNode ("Version");
-            if (element6 == null)
+            XmlNode versionElement = rootElement.SelectSingleNode ("Version");
+            if (versionElement == null)
             {
-                element6 = xmlFile.CreateNode (XmlNodeType.Element, "Version", null);
+                versionElement = xmlFile.CreateNode (XmlNodeType.Element, "Version", null);
                 // Prepended so Version comes before the Style content.
-                element7.PrependChild (element6);
+                rootElement.PrependChild (versionElement);
             }
             // The version is only ever raised to the current format, never lowered, because the
             // file is now written in that format.
             if (this._vVersion < Defs.StyleXMLVersion) { this._vVersion = Defs.StyleXMLVersion; }
             this._sVersion.Value = this._vVersion.ToString ();
-            this._sVersion.Write (ref xmlFile, ref element6);
+            this._sVersion.Write (ref xmlFile, ref versionElement);
 
-            XmlNode element8 = element7.SelectSingleNode ("Style");
-            if (element8 == null)
+            XmlNode styleElement = rootElement.SelectSingleNode ("Style");
+            if (styleElement == null)
             {
-                element8 = xmlFile.CreateNode (XmlNodeType.Element, "Style", null);
-                element7.AppendChild (element8);
+                styleElement = xmlFile.CreateNode (XmlNodeType.Element, "Style", null);
+                rootElement.AppendChild (styleElement);
             }
 
-            XmlNode element = element8.SelectSingleNode ("Clock");
+            XmlNode element = styleElement.SelectSingleNode ("Clock");
             if (element == null)
             {
                 element = xmlFile.CreateNode (XmlNodeType.Element, "Clock", null);
-                element8.AppendChild (element);
+                styleElement.AppendChild (element);
             }
             this.Clock.Write (ref xmlFile, ref element);
 
