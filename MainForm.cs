@@ -850,17 +850,17 @@ namespace RalleTo
             string filename = Utils.Utils.GetFunctionFileName();
             string filepath = Utils.Utils.GetFilePath(filename);
             string name = string.Empty;
-            string dir = string.Empty;
             string ext = string.Empty;
-            TOC.SplitFileName(filename, ref name, ref dir, ref ext);
+            string QUARITIXExt = string.Empty;
+            TOC.SplitFileName(filename, ref name, ref ext, ref QUARITIXExt);
             LoadedFunctionFile = new TOCEntry(name, filename, filepath);
 
             filename = Utils.Utils.GetStyleFileName(ref InlineStyleUsed, Utils.Enums.Platform.AUTO);
             filepath = Utils.Utils.GetFilePath(filename);
             name = string.Empty;
-            dir = string.Empty;
             ext = string.Empty;
-            TOC.SplitFileName(filename, ref name, ref dir, ref ext);
+            QUARITIXExt = string.Empty;
+            TOC.SplitFileName(filename, ref name, ref ext, ref QUARITIXExt);
             LoadedStyleFile = new TOCEntry(name, filename, filepath);
 
             // Runs before any style is loaded, so style is still null here. The try/catch around
@@ -908,9 +908,9 @@ namespace RalleTo
             string filename = Utils.Utils.GetStyleFileName(ref InlineStyleUsed, Utils.Enums.Platform.AUTO);
             string filepath = Utils.Utils.GetFilePath(filename);
             string name = string.Empty;
-            string dir = string.Empty;
             string ext = string.Empty;
-            TOC.SplitFileName(filename, ref name, ref dir, ref ext);
+            string QUARITIXExt = string.Empty;
+            TOC.SplitFileName(filename, ref name, ref ext, ref QUARITIXExt);
             LoadedStyleFile = new TOCEntry(name, filename, filepath);
             // The in-memory style is replaced with the file now named in the registry, and
             // MasterStyle becomes its baseline. Any unsaved edits are dropped without a prompt.
@@ -1667,10 +1667,10 @@ namespace RalleTo
                 }
             }
 
-            string dir = string.Empty;
             string ext = string.Empty;
+            string QUARITIXExt = string.Empty;
             string name = string.Empty;
-            TOC.SplitFileName(path, ref name, ref dir, ref ext);
+            TOC.SplitFileName(path, ref name, ref ext, ref QUARITIXExt);
             TOCEntry item = new TOCEntry(name, newname, path);
             // DoTheSave returns the style write result, so the registry and list update only when
             // the style file was written.
@@ -1710,16 +1710,16 @@ namespace RalleTo
             bool saveGlobal = function != MasterFunction;
             bool savedGlobal = true;
             bool saveStyle = style != MasterStyle;
-            bool savedCreated = true;
+            bool savedStyle = true;
             // A differing display name means saving as a new style. It is written even if no style
             // value changed.
             bool dorename = _file.DisplayName != LoadedStyleFile.DisplayName;
             if (saveStyle || dorename)
             {
-                savedCreated = style.Write(_file, ref xmlStyleFile);
+                savedStyle = style.Write(_file, ref xmlStyleFile);
                 // After a write attempt the loaded entry moves to the target file; the baseline
                 // moves only when the write succeeded, so unsaved edits stay unsaved.
-                if (savedCreated) { MasterStyle = new XML_Params.sStyle(style); }
+                if (savedStyle) { MasterStyle = new XML_Params.sStyle(style); }
                 LoadedStyleFile = new TOCEntry(_file);
             }
             if (saveGlobal)
@@ -1743,7 +1743,7 @@ namespace RalleTo
             string activatetext = string.Empty;
             if (dorename)
             {
-                if (savedCreated == true)
+                if (savedStyle == true)
                 {
                     styletext = string.Format("Style '{0}' is created.\n", LoadedStyleFile.DisplayName);
                     activatetext = string.Format("Style '{0}' is activated.\n", LoadedStyleFile.DisplayName);
@@ -1757,7 +1757,7 @@ namespace RalleTo
             {
                 if (saveStyle)
                 {
-                    if (savedCreated == true)
+                    if (savedStyle == true)
                     {
                         styletext = string.Format("Style '{0}' is saved.\n", LoadedStyleFile.DisplayName);
                     }
@@ -1778,7 +1778,7 @@ namespace RalleTo
                 MessageBox.Show(string.Format("{0}{1}{2}", globaltext, styletext, activatetext), "Save results");
             }
             // The result reflects only the style write. A failed global write still returns true.
-            return savedCreated;
+            return savedStyle;
         }
 
         private void SaveAs_TOCList_SelectedIndexChanged(object sender, System.EventArgs e)

@@ -81,20 +81,20 @@ namespace RalleTo.Form_Controls
           file = new TOCEntry(_preselectedName, _preselectedName, _preselectedType);
           break;
         default:
-          string folder = String.Empty;
-          string title = String.Empty;
-          string file_ext = String.Empty;
+          string displayName = String.Empty;
+          string ext = String.Empty;
+          string QUARITIXExt = String.Empty;
 
-          TOC.SplitFileName(_preselectedName, ref folder, ref title, ref file_ext);
+          TOC.SplitFileName(_preselectedName, ref displayName, ref ext, ref QUARITIXExt);
 
-          file = new TOCEntry(folder, _preselectedName, TOCEntry.e_TOCType.File);
+          file = new TOCEntry(displayName, _preselectedName, TOCEntry.e_TOCType.File);
           break;
       }
 
       // Refresh control.
 
       TOCEntry refresh = new TOCEntry("Refresh", TOCEntry.e_TOCType.Refresh);
-      TOCEntry none_found = new TOCEntry("None", TOCEntry.e_TOCType.None);
+      TOCEntry none = new TOCEntry("None", TOCEntry.e_TOCType.None);
 
       fileList = TOC.Read(_type);
 
@@ -134,7 +134,7 @@ namespace RalleTo.Form_Controls
 
       // Inserted last so the final order is Refresh, None, then the type-specific and file
       // entries.
-      fileList.Insert(0, none_found);
+      fileList.Insert(0, none);
       fileList.Insert(0, refresh);
 
 

@@ -41,7 +41,7 @@ namespace RalleTo.Utils
             string displayName;
             string ext;
             string QUARITIXExt;
-            int o;
+            int separatorIndex;
             string orgfile;
             List<TOCEntry> retval;
 
@@ -60,10 +60,10 @@ namespace RalleTo.Utils
                     orgfile = files[fileIndex];
                     // Only a path containing a backslash or slash is split. Without one, displayName stays
                     // empty and the file is skipped.
-                    o = orgfile.LastIndexOfAny(new char[] { '\\', '/' });
-                    string _filename = orgfile.Substring(o + 1);
+                    separatorIndex = orgfile.LastIndexOfAny(new char[] { '\\', '/' });
+                    string _filename = orgfile.Substring(separatorIndex + 1);
 
-                    if (o != -1)
+                    if (separatorIndex != -1)
                     {
                         SplitFileName(_filename, ref displayName, ref ext, ref QUARITIXExt);
                     }
@@ -242,8 +242,8 @@ namespace RalleTo.Utils
             QUARITIXExtension = string.Empty;
 
             string[] splitWords;
-            int o1 = orgfile.LastIndexOfAny(new char[] { '\\', '/' });
-            string shortfile = orgfile.Substring(o1 + 1);
+            int separatorIndex = orgfile.LastIndexOfAny(new char[] { '\\', '/' });
+            string shortfile = orgfile.Substring(separatorIndex + 1);
             splitWords = shortfile.Split('.');
             if (splitWords.Length > 2)
             {
