@@ -108,10 +108,10 @@ namespace RalleTo.Pages {
         /// </summary>
         public void GetPageData(ref sStyle _style) {
             if (cImage.SelectedItem != null) {
-                var TOC = (TOCEntry)cImage.SelectedItem;
-                switch (TOC.TOCType) {
+                var entry = (TOCEntry)cImage.SelectedItem;
+                switch (entry.TOCType) {
                     case TOCEntry.e_TOCType.File:
-                        _style.Clock.ClockHands.ShapeImageFile.Value = TOC.FileName;
+                        _style.Clock.ClockHands.ShapeImageFile.Value = entry.FileName;
                         break;
                     default:
                         _style.Clock.ClockHands.ShapeImageFile.Value = "";
@@ -119,11 +119,11 @@ namespace RalleTo.Pages {
                 }
             }
             if (cSurface.SelectedItem != null) {
-                var TOC = (TOCEntry)cSurface.SelectedItem;
-                switch (TOC.TOCType) {
+                var entry = (TOCEntry)cSurface.SelectedItem;
+                switch (entry.TOCType) {
                     case TOCEntry.e_TOCType.File:
                         _style.Clock.ClockHands.SurfaceOrigin.Value = Enums.eOrigin.File;
-                        _style.Clock.ClockHands.SurfaceImageFile.Value = TOC.FileName;
+                        _style.Clock.ClockHands.SurfaceImageFile.Value = entry.FileName;
                         break;
                     case TOCEntry.e_TOCType.Background:
                         _style.Clock.ClockHands.SurfaceImageFile.Value = "";
@@ -146,12 +146,12 @@ namespace RalleTo.Pages {
             _style.Clock.ClockHands.RotateSurfaceImage.Value = cRotateImage.Checked;
             _style.Clock.ClockHands.Transparency.Value = cTransparency.Value;
             if (cEmboss.SelectedItem != null) {
-                var TOC = (TOCEntry)cEmboss.SelectedItem;
+                var entry = (TOCEntry)cEmboss.SelectedItem;
                 // Only a file entry turns the effect on, and UseEffect is kept in step with
                 // whether a file name is stored.
-                switch (TOC.TOCType) {
+                switch (entry.TOCType) {
                     case TOCEntry.e_TOCType.File:
-                        _style.Clock.ClockHands.EmbossEffectFile.Value = TOC.FileName;
+                        _style.Clock.ClockHands.EmbossEffectFile.Value = entry.FileName;
                         _style.Clock.ClockHands.UseEffect.Value = true;
                         break;
                     default:
@@ -164,12 +164,12 @@ namespace RalleTo.Pages {
             _style.Clock.ClockHands.EdgeEnhancement.Value = cEdgeEnhancement.Value;
             _style.Clock.ClockHands.EdgeAmount.Value = cEdgeAmount.Value;
             if (cShadow.SelectedItem != null) {
-                var TOC = (TOCEntry)cShadow.SelectedItem;
+                var entry = (TOCEntry)cShadow.SelectedItem;
                 // Only a file entry turns the shadow on, and UseShadow is kept in step with
                 // whether a file name is stored.
-                switch (TOC.TOCType) {
+                switch (entry.TOCType) {
                     case TOCEntry.e_TOCType.File:
-                        _style.Clock.ClockHands.ShadowEffectFile.Value = TOC.FileName;
+                        _style.Clock.ClockHands.ShadowEffectFile.Value = entry.FileName;
                         _style.Clock.ClockHands.UseShadow.Value = true;
                         break;
                     default:
@@ -188,15 +188,15 @@ namespace RalleTo.Pages {
         /// </summary>
         private void cSurface_SelectedIndexChanged(object sender, System.EventArgs e) {
             if (cSurface.SelectedItem != null) {
-                var TOC = (TOCEntry)cSurface.SelectedItem;
-                if (TOC.TOCType == TOCEntry.e_TOCType.SolidColor) {
+                var entry = (TOCEntry)cSurface.SelectedItem;
+                if (entry.TOCType == TOCEntry.e_TOCType.SolidColor) {
                     cSurfaceColorBox.Enabled = true;
                 } else {
                     cSurfaceColorBox.Enabled = false;
                 }
                 // Rotation applies only to image surfaces, a file or the background, and is
                 // disabled for None and Solid Color.
-                if (TOC.TOCType == TOCEntry.e_TOCType.File || TOC.TOCType == TOCEntry.e_TOCType.Background) {
+                if (entry.TOCType == TOCEntry.e_TOCType.File || entry.TOCType == TOCEntry.e_TOCType.Background) {
                     cRotateImage.Enabled = true;
                 } else {
                     cRotateImage.Enabled = false;
@@ -214,8 +214,8 @@ namespace RalleTo.Pages {
 
         private void cEmboss_SelectedIndexChanged(object sender, System.EventArgs e) {
             if (cEmboss.SelectedItem != null) {
-                var TOC = (TOCEntry)cEmboss.SelectedItem;
-                if (TOC.TOCType == TOCEntry.e_TOCType.None) {
+                var entry = (TOCEntry)cEmboss.SelectedItem;
+                if (entry.TOCType == TOCEntry.e_TOCType.None) {
                     cLightColorBox.Enabled = false;
                 } else {
                     cLightColorBox.Enabled = true;
@@ -225,8 +225,8 @@ namespace RalleTo.Pages {
 
         private void cShadow_SelectedIndexChanged(object sender, System.EventArgs e) {
             if (cShadow.SelectedItem != null) {
-                var TOC = (TOCEntry)cShadow.SelectedItem;
-                if (TOC.TOCType == TOCEntry.e_TOCType.None) {
+                var entry = (TOCEntry)cShadow.SelectedItem;
+                if (entry.TOCType == TOCEntry.e_TOCType.None) {
                     Shadow_panel.Enabled = false;
                 } else {
                     Shadow_panel.Enabled = true;
