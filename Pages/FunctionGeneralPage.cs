@@ -277,7 +277,7 @@ namespace RalleTo.Pages
 			((fLaunch)Event_comboBox.SelectedItem).ArgumentsType.Value = (Enums.e_LaunchType)Arguments_comboBox.SelectedIndex;
 			// Only "Attach these parameters:" makes the text box editable. Other modes grey it out
 			// but leave the stored arguments untouched.
-			if (Arguments_comboBox.SelectedIndex == 2)
+			if (Arguments_comboBox.SelectedIndex == (int)Enums.e_LaunchType.UserDefined)
 			{
                 Arguments_textBox.Enabled = true;
                 Arguments_textBox.BackColor = System.Drawing.SystemColors.Window;
@@ -294,8 +294,8 @@ namespace RalleTo.Pages
 		private void Application_comboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			((fLaunch)Event_comboBox.SelectedItem).LaunchType.Value = (Enums.e_LaunchType)Application_comboBox.SelectedIndex;
-			// Same rule as the arguments list: only index 2 lets the user type an application.
-			if (Application_comboBox.SelectedIndex == 2)
+			// Same rule as the arguments list: only UserDefined lets the user type an application.
+			if (Application_comboBox.SelectedIndex == (int)Enums.e_LaunchType.UserDefined)
 			{
 				Application_textbox.Enabled = true;
                 Application_textbox.BackColor = System.Drawing.SystemColors.Window;
