@@ -86,28 +86,26 @@ namespace RalleTo.Form_Controls
 			}
 			set
 			{
-                int _iConvert = value;
-
                 // Any level falls into a band, e.g. 50 selects "When Medium" (41 to 60) and
                 // anything from 81 up selects "When Very High", so reading it back gives the
                 // band's lower bound, 41 for 50.
-                if (_iConvert < 0)              
+                if (value < 0)              
                 { 
                     this.SelectedIndex = 0; return; 
                 }
-                if (_iConvert < 21)     
+                if (value < 21)     
                 { 
                     this.SelectedIndex = 1; return; 
                 }
-                if (_iConvert < 41)     
+                if (value < 41)     
                 { 
                     this.SelectedIndex = 2; return; 
                 }
-                if (_iConvert < 61)     
+                if (value < 61)     
                 { 
                     this.SelectedIndex = 3; return; 
                 }
-                if (_iConvert < 81)     
+                if (value < 81)     
                 { 
                     this.SelectedIndex = 4; return; 
                 }

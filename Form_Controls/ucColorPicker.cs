@@ -151,8 +151,7 @@ namespace RalleTo.Form_Controls
                     _sC = _sC.Substring(1);
                 }
                 // Text that does not parse returns 0, which is black.
-                int iResult = Convert.ToInt32(_sC, 16);
-                return iResult;
+                return Convert.ToInt32(_sC, 16);
             }
             catch
             {

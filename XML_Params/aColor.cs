@@ -112,8 +112,7 @@ namespace RalleTo.XML_Params
                 // Convert.ToInt32 with base 16 rejects "#", so it is stripped first; "#FF8000"
                 // becomes 16744448.
                 if (sColor.StartsWith ("#")) { sColor = sColor.Substring (1); }
-                int iColor = System.Convert.ToInt32 (sColor, 16);
-                return iColor;
+                return System.Convert.ToInt32 (sColor, 16);
             }
             catch { }
 
@@ -126,8 +125,7 @@ namespace RalleTo.XML_Params
             {
                 // X6 pads to at least six digits, e.g. 255 gives "#0000FF"; values above 0xFFFFFF
                 // give more than six digits.
-                System.String hexString = "#" + _iColor.ToString ("X6");
-                return hexString;
+                return "#" + _iColor.ToString ("X6");
             }
             catch { }
 
