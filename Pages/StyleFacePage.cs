@@ -30,7 +30,7 @@ namespace RalleTo.Pages
 					break;
 				case RalleTo.Utils.Enums.eOrigin.Color: cSurface.Refresh(TOC.e_SelectionType.mwsfi, "Solid Color", TOCEntry.e_TOCType.SolidColor);
 					break;
-				// Any origin other than NULL, PARENT or SOLID is shown as a bitmap using
+				// Any origin other than None, Background or Color is shown as a bitmap using
 				// SurfaceImageFile.
 				default: cSurface.Refresh(TOC.e_SelectionType.mwsfi, _style.Clock.ClockFace.SurfaceImageFile.Value, TOCEntry.e_TOCType.File);
 					break;
@@ -62,7 +62,7 @@ namespace RalleTo.Pages
 			cEdgeEnhancement.Value = _style.Clock.ClockFace.EdgeEnhancement.Value;
 
 			// Called directly so the edge amount slider is disabled when the loaded edge
-			// enhancement is NONE.
+			// enhancement is None.
 			cEdgeEnhancement_SelectedIndexChanged(new Object(), new EventArgs());
 
 			cEdgeAmount.Value = _style.Clock.ClockFace.EdgeAmount.Value;
