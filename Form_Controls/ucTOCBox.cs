@@ -21,7 +21,7 @@ namespace RalleTo.Form_Controls
     private string PreSelectName;
     private TOCEntry PreviousSelected;
 
-    private bool RefreshRuning = false;
+    private bool RefreshRunning = false;
 
     protected override void Dispose(bool disposing)
     {
@@ -60,7 +60,7 @@ namespace RalleTo.Form_Controls
     public void Refresh( TOC.e_SelectionType _type, string _preselectedName, TOCEntry.e_TOCType _preselectedType )
     {
       // Keeps OnSelectedIndexChanged quiet while the data source and index are being set.
-      RefreshRuning = true;
+      RefreshRunning = true;
 
       type = _type;
       
@@ -195,7 +195,7 @@ namespace RalleTo.Form_Controls
       }
 
 
-      RefreshRuning = false;
+      RefreshRunning = false;
     }
 
     /// <summary>
@@ -216,7 +216,7 @@ namespace RalleTo.Form_Controls
     {
 
       // Selection events raised by Refresh itself are swallowed and not passed on.
-      if (!RefreshRuning)
+      if (!RefreshRunning)
       {
         if (SelectedItem != null)
         {

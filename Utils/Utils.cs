@@ -202,7 +202,7 @@ namespace RalleTo.Utils
 		/// Gibt die Bildschirmauflösung im gedrehten Modus zurück.
 		/// </summary>
 		/// <returns>Bildschirmsauflösung im Format #x#.</returns>
-		public static string getRotadedScreenSize()
+		public static string getRotatedScreenSize()
 		{
 			int Height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 			string sHeight = Height.ToString("###");
